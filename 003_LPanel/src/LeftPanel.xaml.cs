@@ -1,0 +1,159 @@
+namespace LPanel {
+    using ChildWins;
+    using GlobalParas;
+    using System;
+    using System.Windows;
+    using System.Windows.Controls;
+    using System.Windows.Input;
+    using System.Windows.Media.Animation;
+
+    public partial class LeftPanel : UserControl {
+        /// <summary>
+        /// Raised with the image path when a thumbnail is clicked; it is invoked without a null
+        /// check, so a handler must be attached first.
+        /// </summary>
+        public event passPicPath _passpic;
+        public event Action clearBgInkBG;
+        /// <summary>
+        /// Static, so the last clicked path is shared by every LeftPanel instance.
+        /// </summary>
+        private static PicDataType currentSelectItem = new PicDataType();
+        private bool isListBoxExpanded = false;
+
+        public LeftPanel() {
+            this.InitializeComponent();
+            // Starts collapsed, slid 200 px left so that only the 24 px thumb column shows.
+            this.ShowListBox(false);
+            base.Loaded += new RoutedEventHandler(this.LeftPanel_Loaded);
+        }
+
+        private void Button_Click(object sender, RoutedEventArgs e) {
+            string path = string.Empty;
+            path = (string) ((Button) sender).CommandParameter;
+            // The path is stored even when empty, so the Delete and Print actions use the last
+            // clicked thumbnail.
+            currentSelectItem.PicPath = path;
+            if (!string.IsNullOrEmpty(path)) {
+                this._passpic(path);
+            }
+        }
+
+        private void ChangeListboxScroll(object sender, ScrollChangedEventArgs e) {
+        }
+
+        private void ClearImages_Click(object sender, RoutedEventArgs e) {
+            // Raised before confirmation and without a null check, so the canvas is cleared even
+            // if the user then declines.
+            this.clearBgInkBG();
+            winMessageBox box1 = new winMessageBox(Languages.Resource.Strings.WarnMessage_emptyInk, 2);
+            box1._emptyPic += () => {
+                // The ItemsSource is not reset here, so the list updates only if the collection
+                // raises change notifications.
+                publicPro.HistoryInkPic.Clear();
+            };
+            box1.Topmost = true;
+            box1.Show();
+        }
+
+        private void deleteImages_Click(object sender, RoutedEventArgs e) {
+            this.clearBgInkBG();
+            string theString = string.Empty;
+            theString = currentSelectItem.PicPath;
+            if (!string.IsNullOrEmpty(theString)) {
+                winMessageBox box1 = new winMessageBox(Languages.Resource.Strings.WarnMessage_deleteInk, 1);
+                box1._deletePic += delegate {
+                    // Only the first entry whose trimmed path matches is removed; the break also
+                    // prevents changing the collection while enumerating it.
+                    foreach (PicDataType type in publicPro.HistoryInkPic) {
+                        if (type.PicPath.Trim() == theString.Trim()) {
+                            publicPro.HistoryInkPic.Remove(type);
+                            break;
+                        }
+                    }
+                    // Setting the source to null first forces the ListBox to rebind even when the
+                    // collection raises no change notifications.
+                    this.myList.ItemsSource = null;
+                    this.myList.ItemsSource = publicPro.HistoryInkPic;
+                };
+                box1.Topmost = true;
+                box1.Show();
+            }
+        }
+
+        /// <summary>
+        /// Loads the saved snapshots into the shared history list and binds the ListBox to it.
+        /// </summary>
+        private void GetPicHistory() {
+            GetHistoryPic pic1 = new GetHistoryPic();
+            publicPro.HistoryInkPic = pic1.getHistoryPic();
+            this.myList.ItemsSource = publicPro.HistoryInkPic;
+        }
+
+        private void LeftPanel_Loaded(object sender, RoutedEventArgs e) {
+            this.GetPicHistory();
+        }
+
+        private void Printer_Click(object sender, RoutedEventArgs e) {
+            Print_Dialog dialog1 = new Print_Dialog();
+            dialog1._printPages += new PassPrinterSelection(p => {
+                switch (p) {
+                    case PrintPages.PrintCurrentPage: {
+                        // SelectedIndex is checked, but the printed path comes from the last
+                        // clicked thumbnail, which can differ from the selected item.
+                        if (this.myList.SelectedIndex >= 0) {
+                            string imageFilePath = string.Empty;
+                            imageFilePath = currentSelectItem.PicPath;
+                            PrintWhiteboard.PrintCurrentPage(imageFilePath);
+                            break;
+                        }
+                        wMessageBox box1 = new wMessageBox(Languages.Resource.Strings.z_pleaseSelectPage);
+                        box1.Topmost = true;
+                        box1.Show();
+                        break;
+                    }
+                    case PrintPages.PrintAllPages:
+                        PrintWhiteboard.PrintAllPages();
+                        break;
+
+                    default:
+                        return;
+                }
+            });
+            dialog1.Topmost = true;
+            dialog1.Show();
+        }
+
+        /// <summary>
+        /// Slides the list in or out over 0.3 s and records the new state for the thumb toggle.
+        /// </summary>
+        public void ShowListBox(bool show) {
+            if (show) {
+                (this.FindResource("MoveListRight") as Storyboard).Begin(this);
+                this.IsListBoxExpanded = true;
+            } else {
+                (this.FindResource("MoveListLeft") as Storyboard).Begin(this);
+                this.IsListBoxExpanded = false;
+            }
+        }
+
+        private void thumbClicked(object sender, MouseButtonEventArgs e) {
+            if (this.IsListBoxExpanded) {
+                this.ShowListBox(false);
+            } else {
+                this.ShowListBox(true);
+            }
+        }
+
+        private void WriteView_Click(object sender, RoutedEventArgs e) {
+        }
+
+        public bool IsListBoxExpanded {
+            get {
+                return this.isListBoxExpanded;
+            }
+            set {
+                this.isListBoxExpanded = value;
+            }
+        }
+    }
+}

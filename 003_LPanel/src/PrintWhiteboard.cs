@@ -1,0 +1,81 @@
+namespace LPanel {
+    using GlobalParas;
+    using System;
+    using System.Printing;
+    using System.Windows;
+    using System.Windows.Controls;
+    using System.Windows.Media;
+    using System.Windows.Media.Imaging;
+
+    /// <summary>
+    /// Static helpers that render saved page images into a visual and send them to a printer chosen
+    /// through the standard print dialog.
+    /// </summary>
+    public class PrintWhiteboard {
+        public static void PrintCurrentPage(string imageFilePath) {
+            try {
+                PrintDialog dialog1 = new PrintDialog();
+                bool? nullable = dialog1.ShowDialog();
+                // Proceeds only when the dialog returned true; a null or false result means the
+                // user cancelled, and nothing is printed.
+                if ((nullable.HasValue && (!nullable.HasValue || nullable.GetValueOrDefault()))) {
+                    PrintCapabilities capabilities = dialog1.PrintQueue.GetPrintCapabilities(dialog1.PrintTicket);
+                    // This scale factor is computed but never applied to the drawing.
+                    double num = Math.Min((double) (capabilities.PageImageableArea.ExtentWidth / SystemParameters.PrimaryScreenWidth), (double) (capabilities.PageImageableArea.ExtentHeight / SystemParameters.PrimaryScreenHeight));
+                    // Width and height are swapped so the image fills the imageable area once the
+                    // ticket is set to landscape.
+                    Size size = new Size(capabilities.PageImageableArea.ExtentHeight, capabilities.PageImageableArea.ExtentWidth);
+                    BitmapImage image = new BitmapImage(new Uri(imageFilePath, UriKind.Absolute));
+                    DrawingVisual visual = new DrawingVisual();
+                    DrawingContext context = visual.RenderOpen();
+                    context.DrawImage(image, new Rect(size));
+                    context.Close();
+                    // Orientation is set after the dialog closes, so it overrides whatever the
+                    // user chose there.
+                    dialog1.PrintTicket.PageOrientation = new PageOrientation?(PageOrientation.Landscape);
+                    dialog1.PrintVisual(visual, "iWiiBoard Print" + DateTime.Now.ToShortDateString());
+                }
+            } catch (Exception exception) {
+                // Any failure, such as a missing image file or a relative path rejected by the Uri
+                // constructor, is shown to the user instead of being thrown.
+                MessageBox.Show(exception.Message);
+            }
+        }
+
+        public static void PrintAllPages() {
+            try {
+                PrintDialog dialog1 = new PrintDialog();
+                bool? nullable = dialog1.ShowDialog();
+                if ((nullable.HasValue && (!nullable.HasValue || nullable.GetValueOrDefault()))) {
+                    PrintCapabilities capabilities = dialog1.PrintQueue.GetPrintCapabilities(dialog1.PrintTicket);
+                    double num = Math.Min((double) (capabilities.PageImageableArea.ExtentWidth / SystemParameters.PrimaryScreenWidth), (double) (capabilities.PageImageableArea.ExtentHeight / SystemParameters.PrimaryScreenHeight));
+                    Size size = new Size(capabilities.PageImageableArea.ExtentHeight, capabilities.PageImageableArea.ExtentWidth);
+                    dialog1.PrintTicket.PageOrientation = new PageOrientation?(PageOrientation.Landscape);
+                    // The bar's maximum equals the page count, so the window closes itself after
+                    // the last page has been reported.
+                    WinProgressBar bar = new WinProgressBar((double) publicPro.HistoryInkPic.Count);
+                    IProgress iProgress = bar;
+                    bar.Topmost = true;
+                    bar.Show();
+                    int num2 = 0;
+                    foreach (PicDataType type in publicPro.HistoryInkPic) {
+                        num2++;
+                        BitmapImage image = new BitmapImage(new Uri(type.PicPath, UriKind.Absolute));
+                        DrawingVisual visual = new DrawingVisual();
+                        DrawingContext context = visual.RenderOpen();
+                        context.DrawImage(image, new Rect(size));
+                        context.Close();
+                        // Each page goes out as its own print job, named by its 1-based position.
+                        dialog1.PrintVisual(visual, "iWiiBoard Print Page" + num2.ToString());
+                        // Blocks the UI thread for 2000 ms between jobs, so the progress window
+                        // does not repaint while printing runs.
+                        System.Threading.Thread.Sleep(0x7d0);
+                        iProgress.ProgressEvents();
+                    }
+                }
+            } catch (Exception exception) {
+                MessageBox.Show(exception.Message);
+            }
+        }
+    }
+}
