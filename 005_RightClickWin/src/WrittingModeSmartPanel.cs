@@ -5,7 +5,6 @@ using System.Windows.Threading;
 
 namespace RightClickWin
 {
-    public delegate void PassWrittingModeEvents(object o);
     /// <summary>
     /// 书写模式下面，智能版面用到的东西；
     /// </summary>
