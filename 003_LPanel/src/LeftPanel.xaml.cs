@@ -30,6 +30,7 @@ namespace LPanel {
         private void Button_Click(object sender, RoutedEventArgs e) {
             string path = string.Empty;
             path = (string) ((Button) sender).CommandParameter;
+            this.myList.SelectedItem = ((Button) sender).DataContext;
             // The path is stored even when empty, so the Delete and Print actions use the last
             // clicked thumbnail.
             currentSelectItem.PicPath = path;
@@ -98,8 +99,8 @@ namespace LPanel {
             dialog1._printPages += new PassPrinterSelection(p => {
                 switch (p) {
                     case PrintPages.PrintCurrentPage: {
-                        // SelectedIndex is checked, but the printed path comes from the last
-                        // clicked thumbnail, which can differ from the selected item.
+                        // A thumbnail click selects its item and records its path, so the
+                        // selected item is the page that is printed.
                         if (this.myList.SelectedIndex >= 0) {
                             string imageFilePath = string.Empty;
                             imageFilePath = currentSelectItem.PicPath;
