@@ -5,8 +5,6 @@ using System.Windows.Input;
 using System.Windows.Media.Animation;
 using GlobalParas;
 using System.Windows.Threading;
-using CrossThreadsWindowCallback;
-using iWiiBoardS;
 
 namespace LRPanel
 {

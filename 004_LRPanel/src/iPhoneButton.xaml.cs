@@ -80,12 +80,16 @@ namespace LRPanel
 
         /// <summary>
         /// A left click on btDelete is handled by the Button and does not reach this grid handler,
-        /// so deleting does not also raise iPhoneButtonClick. Both events need a subscriber,
-        /// because raising one with none throws.
+        /// so deleting does not also raise iPhoneButtonClick. DeleteButton needs a subscriber,
+        /// because raising it with none throws; iPhoneButtonClick is raised only when something
+        /// subscribed, since the picture page listens to MouseDown instead.
         /// </summary>
         private void myGrid_Click(object sender, MouseButtonEventArgs e)
         {
-            iPhoneButtonClick();
+            if (iPhoneButtonClick != null)
+            {
+                iPhoneButtonClick();
+            }
         }
     }
 }

@@ -6,7 +6,6 @@ using System.Windows.Shapes;
 using System.Windows.Ink;
 using System.IO;
 using App_Path;
-using Cynobex.UIControl.Button;
 
 namespace LRPanel.iPhoneSliceControls {
     public partial class iPhoneAudioSlice : UserControl, LRPanel.EditSlice {
