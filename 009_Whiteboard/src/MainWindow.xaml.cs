@@ -160,7 +160,7 @@ namespace Whiteboard
             encoder.Frames.Add(BitmapFrame.Create(bitmap));
             string folder = AppPath.ReturnPath("History");
             Directory.CreateDirectory(folder);
-            string path = Path.Combine(folder, DateTime.Now.ToString("yyyyMMddHHmmss") + ".png");
+            string path = Path.Combine(folder, DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".png");
             using (FileStream stream = File.Create(path))
             {
                 encoder.Save(stream);
