@@ -91,9 +91,6 @@ namespace LRPanel
                 img.Source = new BitmapImage(new Uri("pack://application:,,,/Pic;Component/Resource/20071208232422727.png", UriKind.RelativeOrAbsolute));
                 btPlay.Content = img;
             }
-            // Hidden keeps the button's layout space while removing it from view, so after one
-            // click it cannot be clicked again.
-            btPlay.Visibility = Visibility.Hidden;
         }
     }
 
