@@ -42,10 +42,14 @@ namespace AddLib.Audios
                     {
                         string CurFile = item.ToString().Trim();
                         string tstr = Path.GetExtension(CurFile).ToLower().Trim();
-                        AudioFileInfo file = new AudioFileInfo();
-                        file.AudioFile = new Uri(FolderPath + "\\" + CurFile, UriKind.RelativeOrAbsolute);
-                        file.AudioName = CurFile;
-                        audioFileInfo.Add(file);
+                        // Only sound files are listed, so no folder or other file reaches the copy.
+                        if (tstr == ".mp3" || tstr == ".wav" || tstr == ".wma")
+                        {
+                            AudioFileInfo file = new AudioFileInfo();
+                            file.AudioFile = new Uri(FolderPath + "\\" + CurFile, UriKind.RelativeOrAbsolute);
+                            file.AudioName = CurFile;
+                            audioFileInfo.Add(file);
+                        }
                     }
                     ssoFileSystemInfo = null;
                     sortedFiles = null;

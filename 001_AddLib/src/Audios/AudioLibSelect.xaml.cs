@@ -79,28 +79,21 @@ namespace AddLib.Audios
                     UpdateParentWindow();
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                MessageBox.Show("failed to add to lib");
+                pb.Visibility = Visibility.Hidden;
+                MessageBox.Show("failed to add to lib: " + ex.Message);
             }
         }
         /// <summary>
-        /// Each call starts a thread that queues one increment on the application dispatcher at
-        /// SystemIdle priority, with a one-second limit.
+        /// Each call adds one step, then lets the application dispatcher lay out and render the
+        /// bar before the next copy keeps the UI thread busy.
         /// </summary>
         void UpdatePB()
         {
-            Thread thread = new Thread(new ThreadStart(delegate ()
-            {
-                System.Windows.Application.Current.Dispatcher.
-                      Invoke(DispatcherPriority.SystemIdle,
-                      TimeSpan.FromSeconds(1),
-                      (Action)(() =>
-                      {
-                          pb.Value += 1;
-                      }));
-            }));
-            thread.Start();
+            pb.Value += 1;
+            System.Windows.Application.Current.Dispatcher.
+                  Invoke(DispatcherPriority.Render, (Action)(() => { }));
         }
         /// <summary>
         /// For example, an assembly in C:\App gives C:\App\Library.

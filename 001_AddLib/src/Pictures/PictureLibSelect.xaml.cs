@@ -80,28 +80,21 @@ namespace AddLib.Pictures
                     UpdateParentWindow();
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                MessageBox.Show("failed to add to lib");
+                pb.Visibility = Visibility.Hidden;
+                MessageBox.Show("failed to add to lib: " + ex.Message);
             }
         }
         /// <summary>
-        /// Queues one increment from a new thread through this control's Dispatcher at SystemIdle,
-        /// waiting at most one second.
+        /// Adds one step, then lets this control's Dispatcher lay out and render the bar before the
+        /// next copy keeps the UI thread busy.
         /// </summary>
         void UpdatePB()
         {
-            Thread thread = new Thread(new ThreadStart(delegate ()
-            {
-                Dispatcher.
-                      Invoke(DispatcherPriority.SystemIdle,
-                      TimeSpan.FromSeconds(1),
-                      (Action)(() =>
-                      {
-                          pb.Value += 1;
-                      }));
-            }));
-            thread.Start();
+            pb.Value += 1;
+            Dispatcher.
+                  Invoke(DispatcherPriority.Render, (Action)(() => { }));
         }
         /// <summary>
         /// For example, C:\App\AddLib.dll gives C:\App\Library.

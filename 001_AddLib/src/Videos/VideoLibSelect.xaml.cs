@@ -78,25 +78,20 @@ namespace AddLib.Videos
                     UpdateParentWindow();
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                MessageBox.Show("failed to add to lib");
+                pb.Visibility = Visibility.Hidden;
+                MessageBox.Show("failed to add to lib: " + ex.Message);
             }
         }
         /// <summary>
-        /// Each call posts one increment to the dispatcher from its own thread, at SystemIdle with
-        /// a one-second limit.
+        /// Each call adds one step, then lets the dispatcher lay out and render the bar before the
+        /// next copy keeps the UI thread busy.
         /// </summary>
         void UpdatePB()
         {
-            Thread thread = new Thread(new ThreadStart(delegate ()
-            {
-                Dispatcher.Invoke(DispatcherPriority.SystemIdle, TimeSpan.FromSeconds(1), (Action)(() =>
-                {
-                    pb.Value += 1;
-                }));
-            }));
-            thread.Start();
+            pb.Value += 1;
+            Dispatcher.Invoke(DispatcherPriority.Render, (Action)(() => { }));
         }
         /// <summary>
         /// Library folders resolve relative to the assembly's directory, not the working directory.
