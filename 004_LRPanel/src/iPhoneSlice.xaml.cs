@@ -24,8 +24,8 @@ namespace LRPanel
 
         private void DeleteLib(string fileName)  
         {
-            // All failures, from a locked file to a missing RefreshWin handler, are swallowed
-            // without notice. The audio panel shows them instead.
+            // All failures, from a locked file to a missing RefreshWin handler, are shown, as in
+            // the audio panel.
             try
             {
                 // For example, a Tag of " box " is trimmed to "box" and gives
@@ -35,13 +35,13 @@ namespace LRPanel
                 {
                     File.Delete(path);        
                     // Runs only after a successful delete. If it throws, the file stays deleted
-                    // and the catch hides the error.
+                    // and the catch shows the error.
                     RefreshWin();
                 }
             }
-            catch
+            catch (Exception er)
             {
-
+                MessageBox.Show(er.ToString());
             }
         }
 

@@ -95,9 +95,10 @@ namespace LRPanel
         /// </summary>
         private void DisplaySlices()
         {
+            BusyInd.PleaseWait busy = null;
             try
             {
-                var busy = new BusyInd.PleaseWait();
+                busy = new BusyInd.PleaseWait();
                 busy.Owner = this;
                 busy.Show();
 
@@ -124,12 +125,11 @@ namespace LRPanel
                 myStackPanel.Items.Add(sliceDesigner);
             }
             TotalSliceNumbers = phraseData.TotalSliceNumbers;
-            // If loading throws, this line is skipped and the busy indicator stays open behind the
-            // message box.
             busy.Close();
             }
             catch(Exception ex)
             {
+                if (busy != null) busy.Close();
                 MessageBox.Show(ex.ToString());
             }
         }
@@ -138,9 +138,10 @@ namespace LRPanel
         #region 显示图像
         private void DisplayPictures()
         {
+            BusyInd.PleaseWait busy = null;
             try
             {
-                var busy = new BusyInd.PleaseWait();
+                busy = new BusyInd.PleaseWait();
                 busy.Owner = this;
                 busy.Show();
                 phraseData = new PhraseData();
@@ -165,6 +166,7 @@ namespace LRPanel
             }
             catch (Exception ex)
             {
+                if (busy != null) busy.Close();
                 MessageBox.Show(ex.ToString());
             }
         }
@@ -174,9 +176,10 @@ namespace LRPanel
         private void DisplayVideos()
         {
 
+            BusyInd.PleaseWait busy = null;
             try
             {
-                var busy = new BusyInd.PleaseWait();
+                busy = new BusyInd.PleaseWait();
                 busy.Owner = this;
                 busy.Show();
 
@@ -203,6 +206,7 @@ namespace LRPanel
             }
             catch (Exception ex)
             {
+                if (busy != null) busy.Close();
                 MessageBox.Show(ex.ToString());
             }
         }
@@ -211,9 +215,10 @@ namespace LRPanel
         #region 展示音频
         private void DisplayAudios()
         {
+            BusyInd.PleaseWait busy = null;
             try
             {
-                var busy = new BusyInd.PleaseWait();
+                busy = new BusyInd.PleaseWait();
                 busy.Owner = this;
                 busy.Show();
 
@@ -240,6 +245,7 @@ namespace LRPanel
             }
             catch (Exception ex)
             {
+                if (busy != null) busy.Close();
                 MessageBox.Show(ex.ToString());
             }
         }
@@ -393,6 +399,7 @@ namespace LRPanel
        // 添加图形按键后相应
        private   void AddSlices()
         {
+           BusyInd.PleaseWait busy = null;
            try
            {
                #region 选择文件夹
@@ -400,7 +407,7 @@ namespace LRPanel
                {
                    if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                    {
-                       var busy = new BusyInd.PleaseWait();
+                       busy = new BusyInd.PleaseWait();
                        busy.Owner = this;
                        busy.Show();
                        AddLib.DataStore.FolderPath = dialog.SelectedPath;
@@ -420,6 +427,7 @@ namespace LRPanel
            }
            catch (Exception ex)
            {
+               if (busy != null) busy.Close();
                MessageBox.Show(ex.ToString());
            }
         }
@@ -428,13 +436,14 @@ namespace LRPanel
         #region 添加图片子程序
         private void AddPictures()
         {
+            BusyInd.PleaseWait busy = null;
             try
             {
                 using (System.Windows.Forms.FolderBrowserDialog dialog = new System.Windows.Forms.FolderBrowserDialog())
                 {
                     if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
-                        var busy = new BusyInd.PleaseWait();
+                        busy = new BusyInd.PleaseWait();
                         busy.Owner = this;
                         busy.Show();
                         AddLib.Pictures.PictureDataStore.FolderPath = dialog.SelectedPath;
@@ -448,6 +457,7 @@ namespace LRPanel
             }
             catch (Exception ex)
             {
+                if (busy != null) busy.Close();
                 MessageBox.Show(ex.ToString());
             }
         }
@@ -456,13 +466,14 @@ namespace LRPanel
         #region 添加视频子程序
         private void AddVideos()
         {
+            BusyInd.PleaseWait busy = null;
             try
             {
                 using (System.Windows.Forms.FolderBrowserDialog dialog = new System.Windows.Forms.FolderBrowserDialog())
                 {
                     if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
-                        var busy = new BusyInd.PleaseWait();
+                        busy = new BusyInd.PleaseWait();
                         busy.Owner = this;
                         busy.Show();
                         AddLib.Videos.VideoDataStore.FolderPath = dialog.SelectedPath;
@@ -476,6 +487,7 @@ namespace LRPanel
             }
             catch (Exception ex)
             {
+                if (busy != null) busy.Close();
                 MessageBox.Show(ex.ToString());
             }
         }
@@ -485,13 +497,14 @@ namespace LRPanel
 
         private void AddAudios()
         {
+            BusyInd.PleaseWait busy = null;
             try
             {
                 using (System.Windows.Forms.FolderBrowserDialog dialog = new System.Windows.Forms.FolderBrowserDialog())
                 {
                     if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
-                        var busy = new BusyInd.PleaseWait();
+                        busy = new BusyInd.PleaseWait();
                         busy.Owner = this;
                         busy.Show();
                         AddLib.Audios.AudioDataStore.FolderPath = dialog.SelectedPath;
@@ -505,6 +518,7 @@ namespace LRPanel
             }
             catch (Exception ex)
             {
+                if (busy != null) busy.Close();
                 MessageBox.Show(ex.ToString());
             }
         }
@@ -516,6 +530,11 @@ namespace LRPanel
         {
             // Items must be cleared before Display runs, because Display only appends.
             myStackPanel.Items.Clear();
+            // The rebuilt list opens on its first page, and out of edit mode, as its items show no
+            // delete buttons.
+            myStackPanel.BeginAnimation(Canvas.LeftProperty, null);
+            CurrSliceNumber = 0;
+            EditSwitchIsOn = false;
             switch (iPhoneWinType)
             {
                 case RightPanelButtonType.Shapes:
@@ -539,6 +558,9 @@ namespace LRPanel
         private void winLib_UpdateLib_Pictures()
         {
             myStackPanel.Items.Clear();
+            myStackPanel.BeginAnimation(Canvas.LeftProperty, null);
+            CurrSliceNumber = 0;
+            EditSwitchIsOn = false;
             DisplayPictures();
         }
         #endregion
@@ -548,6 +570,9 @@ namespace LRPanel
         private void winLib_UpdateLib_Videos()
         {
             myStackPanel.Items.Clear();
+            myStackPanel.BeginAnimation(Canvas.LeftProperty, null);
+            CurrSliceNumber = 0;
+            EditSwitchIsOn = false;
             DisplayVideos();
         }
         #endregion
@@ -557,6 +582,9 @@ namespace LRPanel
         private void winLib_UpdateLib_Audios()
         {
             myStackPanel.Items.Clear();
+            myStackPanel.BeginAnimation(Canvas.LeftProperty, null);
+            CurrSliceNumber = 0;
+            EditSwitchIsOn = false;
             DisplayAudios();
         }
         #endregion

@@ -42,7 +42,7 @@ namespace LRPanel.iPhoneSliceControls {
                 }
             } catch(Exception er) {
                 // Every failure, such as a locked file or denied access, is shown to the user as
-                // the full exception text. The shape panel swallows the same failures silently.
+                // the full exception text.
                 MessageBox.Show(er.ToString());
             }
         }
