@@ -52,6 +52,11 @@ public class RightClickWinTests
         });
         Assert.Equal(1, raised);
 
+        // A press whose check is still running is replaced by the next one: only the newer fires.
+        var pressedTwice = new WrittingModeSmartPanel();
+        pressedTwice.CheckMouseDownForOneSecond(10, 20);
+        Assert.Equal(1, PumpAndCount(pressedTwice, TimeSpan.FromSeconds(4.5), (p, after) => Assert.Equal(97, p.X)));
+
         var opened = new WrittingModeSmartPanel { SmartPanelIsOpened = true };
         Assert.Equal(0, PumpAndCount(opened, TimeSpan.FromSeconds(2.5), (p, after) => { }));
     }

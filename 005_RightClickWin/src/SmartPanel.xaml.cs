@@ -42,6 +42,8 @@ namespace RightClickWin
                 this.Close( );
             };
             timer.Start( );
+            // A choice closes the panel first, and then no DoneNothing follows it.
+            this.Closed += ( s , ee ) => timer.Stop( );
         }
 
 

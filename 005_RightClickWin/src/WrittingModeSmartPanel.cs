@@ -31,8 +31,9 @@ namespace RightClickWin
         /// </summary>
         public void CheckMouseDownForOneSecond(int warpedX, int warpedY)
         {
-            // Each call creates a new timer, and its Tick handler keeps the coordinates passed to
-            // that call.
+            // Each call stops the timer of the press before it and creates a new one, whose Tick
+            // handler keeps the coordinates passed to that call.
+            HoldDownTimer.Stop();
             HoldDownTimer = new DispatcherTimer();
             HoldDownTimer.Interval = TimeSpan.FromMilliseconds(2000);
             HoldDownTimer.IsEnabled = true;
