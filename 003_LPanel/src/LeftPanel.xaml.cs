@@ -31,8 +31,8 @@ namespace LPanel {
             string path = string.Empty;
             path = (string) ((Button) sender).CommandParameter;
             this.myList.SelectedItem = ((Button) sender).DataContext;
-            // The path is stored even when empty, so the Delete and Print actions use the last
-            // clicked thumbnail.
+            // The path is stored even when empty. Delete and Print take the selected item, which
+            // the click has just set.
             currentSelectItem.PicPath = path;
             if (!string.IsNullOrEmpty(path)) {
                 this._passpic(path);
@@ -43,11 +43,10 @@ namespace LPanel {
         }
 
         private void ClearImages_Click(object sender, RoutedEventArgs e) {
-            // Raised before confirmation and without a null check, so the canvas is cleared even
-            // if the user then declines.
-            this.clearBgInkBG();
             winMessageBox box1 = new winMessageBox(Languages.Resource.Strings.WarnMessage_emptyInk, 2);
             box1._emptyPic += () => {
+                // Raised only once the user confirms, and without a null check.
+                this.clearBgInkBG();
                 // The ItemsSource is not reset here, so the list updates only if the collection
                 // raises change notifications.
                 publicPro.HistoryInkPic.Clear();
@@ -59,7 +58,9 @@ namespace LPanel {
         private void deleteImages_Click(object sender, RoutedEventArgs e) {
             this.clearBgInkBG();
             string theString = string.Empty;
-            theString = currentSelectItem.PicPath;
+            if (this.myList.SelectedIndex >= 0) {
+                theString = ((PicDataType) this.myList.SelectedItem).PicPath;
+            }
             if (!string.IsNullOrEmpty(theString)) {
                 winMessageBox box1 = new winMessageBox(Languages.Resource.Strings.WarnMessage_deleteInk, 1);
                 box1._deletePic += delegate {
@@ -99,11 +100,11 @@ namespace LPanel {
             dialog1._printPages += new PassPrinterSelection(p => {
                 switch (p) {
                     case PrintPages.PrintCurrentPage: {
-                        // A thumbnail click selects its item and records its path, so the
-                        // selected item is the page that is printed.
+                        // The selected item is the page that is printed, whether a thumbnail
+                        // click or the keyboard selected it.
                         if (this.myList.SelectedIndex >= 0) {
                             string imageFilePath = string.Empty;
-                            imageFilePath = currentSelectItem.PicPath;
+                            imageFilePath = ((PicDataType) this.myList.SelectedItem).PicPath;
                             PrintWhiteboard.PrintCurrentPage(imageFilePath);
                             break;
                         }

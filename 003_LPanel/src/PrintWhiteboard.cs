@@ -43,6 +43,7 @@ namespace LPanel {
         }
 
         public static void PrintAllPages() {
+            WinProgressBar bar = null;
             try {
                 PrintDialog dialog1 = new PrintDialog();
                 bool? nullable = dialog1.ShowDialog();
@@ -53,7 +54,7 @@ namespace LPanel {
                     dialog1.PrintTicket.PageOrientation = new PageOrientation?(PageOrientation.Landscape);
                     // The bar's maximum equals the page count, so the window closes itself after
                     // the last page has been reported.
-                    WinProgressBar bar = new WinProgressBar((double) publicPro.HistoryInkPic.Count);
+                    bar = new WinProgressBar((double) publicPro.HistoryInkPic.Count);
                     IProgress iProgress = bar;
                     bar.Topmost = true;
                     bar.Show();
@@ -72,8 +73,15 @@ namespace LPanel {
                         System.Threading.Thread.Sleep(0x7d0);
                         iProgress.ProgressEvents();
                     }
+                    // With no pages the bar never reaches its maximum of zero.
+                    if (num2 == 0) {
+                        bar.Close();
+                    }
                 }
             } catch (Exception exception) {
+                if (bar != null) {
+                    bar.Close();
+                }
                 MessageBox.Show(exception.Message);
             }
         }
