@@ -42,7 +42,7 @@ namespace RightClickWin
                 this.Close( );
             };
             timer.Start( );
-            // A choice closes the panel first, and then no DoneNothing follows it.
+            // Closing the panel stops the timer, so no DoneNothing follows a choice.
             this.Closed += ( s , ee ) => timer.Stop( );
         }
 
