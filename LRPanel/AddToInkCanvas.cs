@@ -236,7 +236,7 @@ namespace LRPanel
             b_play.Width = 30;
             b_play.Height = 30;
             Image _image_play = new Image();
-            _image_play.Source = new BitmapImage(new Uri("pack://application:,,,/Pic;Component/Resource/20071208232422727.png", UriKind.RelativeOrAbsolute));
+            _image_play.Source = new BitmapImage(new Uri("pack://application:,,,/Pic;Component/Resource/play.png", UriKind.RelativeOrAbsolute));
 
             b_play.Content = _image_play;
             b_play.Click += delegate(object s, RoutedEventArgs e)
@@ -248,7 +248,7 @@ namespace LRPanel
             b_pause.Width = 30;
             b_pause.Height = 30;
             Image _image_pause = new Image();
-            _image_pause.Source = new BitmapImage(new Uri("pack://application:,,,/Pic;Component/Resource/20071208232421291.png", UriKind.RelativeOrAbsolute));
+            _image_pause.Source = new BitmapImage(new Uri("pack://application:,,,/Pic;Component/Resource/pause.png", UriKind.RelativeOrAbsolute));
             b_pause.Content = _image_pause;
             b_pause.Click += delegate(object s, RoutedEventArgs e)
             {
@@ -259,7 +259,7 @@ namespace LRPanel
             b_stop.Width = 30;
             b_stop.Height = 30;
             Image _image_stop = new Image();
-            _image_stop.Source = new BitmapImage(new Uri("pack://application:,,,/Pic;Component/Resource/20071208232425267.png", UriKind.RelativeOrAbsolute));
+            _image_stop.Source = new BitmapImage(new Uri("pack://application:,,,/Pic;Component/Resource/stop.png", UriKind.RelativeOrAbsolute));
             b_stop.Content = _image_stop;
             b_stop.Click += delegate(object s, RoutedEventArgs e)
             {
@@ -333,7 +333,7 @@ namespace LRPanel
             b_play.Width = 30;
             b_play.Height = 30;
             Image _image_play = new Image();
-            _image_play.Source = new BitmapImage(new Uri("pack://application:,,,/Pic;Component/Resource/20071208232422727.png", UriKind.RelativeOrAbsolute));
+            _image_play.Source = new BitmapImage(new Uri("pack://application:,,,/Pic;Component/Resource/play.png", UriKind.RelativeOrAbsolute));
 
             b_play.Content = _image_play;
             b_play.Click += delegate(object s, RoutedEventArgs e)
@@ -345,7 +345,7 @@ namespace LRPanel
             b_pause.Width = 30;
             b_pause.Height = 30;
             Image _image_pause = new Image();
-            _image_pause.Source = new BitmapImage(new Uri("pack://application:,,,/Pic;Component/Resource/20071208232421291.png", UriKind.RelativeOrAbsolute));
+            _image_pause.Source = new BitmapImage(new Uri("pack://application:,,,/Pic;Component/Resource/pause.png", UriKind.RelativeOrAbsolute));
             b_pause.Content = _image_pause;
             b_pause.Click += delegate(object s, RoutedEventArgs e)
             {
@@ -356,7 +356,7 @@ namespace LRPanel
             b_stop.Width = 30;
             b_stop.Height = 30;
             Image _image_stop = new Image();
-            _image_stop.Source = new BitmapImage(new Uri("pack://application:,,,/Pic;Component/Resource/20071208232425267.png", UriKind.RelativeOrAbsolute));
+            _image_stop.Source = new BitmapImage(new Uri("pack://application:,,,/Pic;Component/Resource/stop.png", UriKind.RelativeOrAbsolute));
             b_stop.Content = _image_stop;
             b_stop.Click += delegate(object s, RoutedEventArgs e)
             {

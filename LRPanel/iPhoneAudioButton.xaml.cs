@@ -83,7 +83,7 @@ namespace LRPanel
                CurrentPlayState = PlayState.Play;
                Image imgPlay = new Image();
                imgPlay.Source =
-                   new BitmapImage(new Uri(@"pack://application:,,,/Pic;Component/Resource/20071208232425267.png",
+                   new BitmapImage(new Uri(@"pack://application:,,,/Pic;Component/Resource/stop.png",
                        UriKind.RelativeOrAbsolute));
                btPlay.Content = imgPlay;
             }
@@ -92,7 +92,7 @@ namespace LRPanel
                btAudio.Stop();
                CurrentPlayState = PlayState.Stop;
                Image imgStop = new Image();
-               imgStop.Source = new BitmapImage(new Uri(@"pack://application:,,,/Pic;Component/Resource/20071208232422727.png",
+               imgStop.Source = new BitmapImage(new Uri(@"pack://application:,,,/Pic;Component/Resource/play.png",
                        UriKind.RelativeOrAbsolute));
                btPlay.Content = imgStop;
             }

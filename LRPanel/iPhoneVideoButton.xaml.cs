@@ -80,7 +80,7 @@ namespace LRPanel
                 btVideo.Play();
                 CurrentPlayState = PlayState.Play;
                 Image img = new Image();
-                img.Source = new BitmapImage(new Uri("pack://application:,,,/Pic;Component/Resource/20071208232425267.png", UriKind.RelativeOrAbsolute));
+                img.Source = new BitmapImage(new Uri("pack://application:,,,/Pic;Component/Resource/stop.png", UriKind.RelativeOrAbsolute));
                 btPlay.Content = img;
             }
             else
@@ -88,7 +88,7 @@ namespace LRPanel
                 btVideo.Stop();
                 CurrentPlayState = PlayState.Stop;
                 Image img = new Image();
-                img.Source = new BitmapImage(new Uri("pack://application:,,,/Pic;Component/Resource/20071208232422727.png", UriKind.RelativeOrAbsolute));
+                img.Source = new BitmapImage(new Uri("pack://application:,,,/Pic;Component/Resource/play.png", UriKind.RelativeOrAbsolute));
                 btPlay.Content = img;
             }
         }
