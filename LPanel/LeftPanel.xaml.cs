@@ -28,8 +28,7 @@ namespace LPanel {
         }
 
         private void Button_Click(object sender, RoutedEventArgs e) {
-            string path = string.Empty;
-            path = (string) ((Button) sender).CommandParameter;
+            string path = (string) ((Button) sender).CommandParameter;
             this.myList.SelectedItem = ((Button) sender).DataContext;
             // The path is stored even when empty. Delete and Print take the selected item, which
             // the click has just set.
@@ -43,32 +42,32 @@ namespace LPanel {
         }
 
         private void ClearImages_Click(object sender, RoutedEventArgs e) {
-            winMessageBox box1 = new winMessageBox(Languages.Resource.Strings.WarnMessage_emptyInk, 2);
-            box1._emptyPic += () => {
+            winMessageBox confirmBox = new winMessageBox(Languages.Resource.Strings.WarnMessage_emptyInk, 2);
+            confirmBox._emptyPic += () => {
                 // Raised only once the user confirms, and without a null check.
                 this.clearBgInkBG();
                 // The ItemsSource is not reset here, so the list updates only if the collection
                 // raises change notifications.
                 publicPro.HistoryInkPic.Clear();
             };
-            box1.Topmost = true;
-            box1.Show();
+            confirmBox.Topmost = true;
+            confirmBox.Show();
         }
 
         private void deleteImages_Click(object sender, RoutedEventArgs e) {
             this.clearBgInkBG();
-            string theString = string.Empty;
+            string selectedPath = string.Empty;
             if (this.myList.SelectedIndex >= 0) {
-                theString = ((PicDataType) this.myList.SelectedItem).PicPath;
+                selectedPath = ((PicDataType) this.myList.SelectedItem).PicPath;
             }
-            if (!string.IsNullOrEmpty(theString)) {
-                winMessageBox box1 = new winMessageBox(Languages.Resource.Strings.WarnMessage_deleteInk, 1);
-                box1._deletePic += delegate {
+            if (!string.IsNullOrEmpty(selectedPath)) {
+                winMessageBox confirmBox = new winMessageBox(Languages.Resource.Strings.WarnMessage_deleteInk, 1);
+                confirmBox._deletePic += delegate {
                     // Only the first entry whose trimmed path matches is removed; the break also
                     // prevents changing the collection while enumerating it.
-                    foreach (PicDataType type in publicPro.HistoryInkPic) {
-                        if (type.PicPath.Trim() == theString.Trim()) {
-                            publicPro.HistoryInkPic.Remove(type);
+                    foreach (PicDataType page in publicPro.HistoryInkPic) {
+                        if (page.PicPath.Trim() == selectedPath.Trim()) {
+                            publicPro.HistoryInkPic.Remove(page);
                             break;
                         }
                     }
@@ -77,8 +76,8 @@ namespace LPanel {
                     this.myList.ItemsSource = null;
                     this.myList.ItemsSource = publicPro.HistoryInkPic;
                 };
-                box1.Topmost = true;
-                box1.Show();
+                confirmBox.Topmost = true;
+                confirmBox.Show();
             }
         }
 
@@ -86,8 +85,7 @@ namespace LPanel {
         /// Loads the saved snapshots into the shared history list and binds the ListBox to it.
         /// </summary>
         private void GetPicHistory() {
-            GetHistoryPic pic1 = new GetHistoryPic();
-            publicPro.HistoryInkPic = pic1.getHistoryPic();
+            publicPro.HistoryInkPic = new GetHistoryPic().getHistoryPic();
             this.myList.ItemsSource = publicPro.HistoryInkPic;
         }
 
@@ -96,21 +94,20 @@ namespace LPanel {
         }
 
         private void Printer_Click(object sender, RoutedEventArgs e) {
-            Print_Dialog dialog1 = new Print_Dialog();
-            dialog1._printPages += new PassPrinterSelection(p => {
+            Print_Dialog dialog = new Print_Dialog();
+            dialog._printPages += p => {
                 switch (p) {
                     case PrintPages.PrintCurrentPage: {
                         // The selected item is the page that is printed, whether a thumbnail
                         // click or the keyboard selected it.
                         if (this.myList.SelectedIndex >= 0) {
-                            string imageFilePath = string.Empty;
-                            imageFilePath = ((PicDataType) this.myList.SelectedItem).PicPath;
+                            string imageFilePath = ((PicDataType) this.myList.SelectedItem).PicPath;
                             PrintWhiteboard.PrintCurrentPage(imageFilePath);
                             break;
                         }
-                        wMessageBox box1 = new wMessageBox(Languages.Resource.Strings.z_pleaseSelectPage);
-                        box1.Topmost = true;
-                        box1.Show();
+                        wMessageBox messageBox = new wMessageBox(Languages.Resource.Strings.z_pleaseSelectPage);
+                        messageBox.Topmost = true;
+                        messageBox.Show();
                         break;
                     }
                     case PrintPages.PrintAllPages:
@@ -120,9 +117,9 @@ namespace LPanel {
                     default:
                         return;
                 }
-            });
-            dialog1.Topmost = true;
-            dialog1.Show();
+            };
+            dialog.Topmost = true;
+            dialog.Show();
         }
 
         /// <summary>

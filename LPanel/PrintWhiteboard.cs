@@ -14,14 +14,11 @@ namespace LPanel {
     public class PrintWhiteboard {
         public static void PrintCurrentPage(string imageFilePath) {
             try {
-                PrintDialog dialog1 = new PrintDialog();
-                bool? nullable = dialog1.ShowDialog();
+                PrintDialog dialog = new PrintDialog();
                 // Proceeds only when the dialog returned true; a null or false result means the
                 // user cancelled, and nothing is printed.
-                if ((nullable.HasValue && (!nullable.HasValue || nullable.GetValueOrDefault()))) {
-                    PrintCapabilities capabilities = dialog1.PrintQueue.GetPrintCapabilities(dialog1.PrintTicket);
-                    // This scale factor is computed but never applied to the drawing.
-                    double num = Math.Min((double) (capabilities.PageImageableArea.ExtentWidth / SystemParameters.PrimaryScreenWidth), (double) (capabilities.PageImageableArea.ExtentHeight / SystemParameters.PrimaryScreenHeight));
+                if (dialog.ShowDialog() == true) {
+                    PrintCapabilities capabilities = dialog.PrintQueue.GetPrintCapabilities(dialog.PrintTicket);
                     // Width and height are swapped so the image fills the imageable area once the
                     // ticket is set to landscape.
                     Size size = new Size(capabilities.PageImageableArea.ExtentHeight, capabilities.PageImageableArea.ExtentWidth);
@@ -32,8 +29,8 @@ namespace LPanel {
                     context.Close();
                     // Orientation is set after the dialog closes, so it overrides whatever the
                     // user chose there.
-                    dialog1.PrintTicket.PageOrientation = new PageOrientation?(PageOrientation.Landscape);
-                    dialog1.PrintVisual(visual, "iWiiBoard Print" + DateTime.Now.ToShortDateString());
+                    dialog.PrintTicket.PageOrientation = PageOrientation.Landscape;
+                    dialog.PrintVisual(visual, "iWiiBoard Print" + DateTime.Now.ToShortDateString());
                 }
             } catch (Exception exception) {
                 // Any failure, such as a missing image file or a relative path rejected by the Uri
@@ -45,36 +42,34 @@ namespace LPanel {
         public static void PrintAllPages() {
             WinProgressBar bar = null;
             try {
-                PrintDialog dialog1 = new PrintDialog();
-                bool? nullable = dialog1.ShowDialog();
-                if ((nullable.HasValue && (!nullable.HasValue || nullable.GetValueOrDefault()))) {
-                    PrintCapabilities capabilities = dialog1.PrintQueue.GetPrintCapabilities(dialog1.PrintTicket);
-                    double num = Math.Min((double) (capabilities.PageImageableArea.ExtentWidth / SystemParameters.PrimaryScreenWidth), (double) (capabilities.PageImageableArea.ExtentHeight / SystemParameters.PrimaryScreenHeight));
+                PrintDialog dialog = new PrintDialog();
+                if (dialog.ShowDialog() == true) {
+                    PrintCapabilities capabilities = dialog.PrintQueue.GetPrintCapabilities(dialog.PrintTicket);
                     Size size = new Size(capabilities.PageImageableArea.ExtentHeight, capabilities.PageImageableArea.ExtentWidth);
-                    dialog1.PrintTicket.PageOrientation = new PageOrientation?(PageOrientation.Landscape);
+                    dialog.PrintTicket.PageOrientation = PageOrientation.Landscape;
                     // The bar's maximum equals the page count, so the window closes itself after
                     // the last page has been reported.
-                    bar = new WinProgressBar((double) publicPro.HistoryInkPic.Count);
+                    bar = new WinProgressBar(publicPro.HistoryInkPic.Count);
                     IProgress iProgress = bar;
                     bar.Topmost = true;
                     bar.Show();
-                    int num2 = 0;
-                    foreach (PicDataType type in publicPro.HistoryInkPic) {
-                        num2++;
-                        BitmapImage image = new BitmapImage(new Uri(type.PicPath, UriKind.Absolute));
+                    int pageNumber = 0;
+                    foreach (PicDataType page in publicPro.HistoryInkPic) {
+                        pageNumber++;
+                        BitmapImage image = new BitmapImage(new Uri(page.PicPath, UriKind.Absolute));
                         DrawingVisual visual = new DrawingVisual();
                         DrawingContext context = visual.RenderOpen();
                         context.DrawImage(image, new Rect(size));
                         context.Close();
                         // Each page goes out as its own print job, named by its 1-based position.
-                        dialog1.PrintVisual(visual, "iWiiBoard Print Page" + num2.ToString());
+                        dialog.PrintVisual(visual, "iWiiBoard Print Page" + pageNumber.ToString());
                         // Blocks the UI thread for 2000 ms between jobs, so the progress window
                         // does not repaint while printing runs.
-                        System.Threading.Thread.Sleep(0x7d0);
+                        System.Threading.Thread.Sleep(2000);
                         iProgress.ProgressEvents();
                     }
                     // With no pages the bar never reaches its maximum of zero.
-                    if (num2 == 0) {
+                    if (pageNumber == 0) {
                         bar.Close();
                     }
                 }
