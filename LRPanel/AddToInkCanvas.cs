@@ -140,18 +140,16 @@ namespace LRPanel
         /// <param name="FileName"></param>
         private static void LoadShapeContentControl(String FileName)
         {
-            string sImagePath = string.Empty;
-
             // The file name is joined to the Shapes folder under the library path; if FileName is
             // rooted, Path.Combine returns it unchanged.
-            sImagePath = System.IO.Path.Combine(App_Path.AppPath.ReturnPath("Library") + "\\Shapes", FileName);
-            LoadSVG lg = new LoadSVG();
+            string sImagePath = System.IO.Path.Combine(App_Path.AppPath.ReturnPath("Library") + "\\Shapes", FileName);
+            LoadSVG loadSVG = new LoadSVG();
             ContentControl myContentControl = new ContentControl();
             Image myImage = new Image();
 
             //获取图形
 
-            myImage.Source = (ImageSource)lg.GetSVGIcon(sImagePath);
+            myImage.Source = loadSVG.GetSVGIcon(sImagePath);
             // Turning off hit testing on the picture lets mouse presses reach the content control,
             // whose PreviewMouseDown handler marks it selected.
             myImage.IsHitTestVisible = false;
@@ -161,7 +159,7 @@ namespace LRPanel
             // The style dictionary is loaded again on each add, and the lookup yields null if the
             // key or the cast fails, which leaves the control unstyled.
             myContentControl.Style = (Application.LoadComponent(new Uri("/Adorners;Component/Resources/DesignerItem.xaml", UriKind.RelativeOrAbsolute)) as ResourceDictionary)
-            ["DesignerItemStyle"] as Style; ;
+            ["DesignerItemStyle"] as Style;
             myContentControl.Width = 200;
             myContentControl.Height = 200;
             myContentControl.Content = myImage;
@@ -190,9 +188,7 @@ namespace LRPanel
 
         private static void LoadImageContentControl(String FileName)
         {
-            string sImagePath = string.Empty;
-
-            sImagePath = System.IO.Path.Combine(App_Path.AppPath.ReturnPath("Library") + "\\Pictures", FileName);
+            string sImagePath = System.IO.Path.Combine(App_Path.AppPath.ReturnPath("Library") + "\\Pictures", FileName);
             Image myImage = new Image();
             ContentControl myContentControl = new ContentControl();
 
@@ -202,7 +198,7 @@ namespace LRPanel
             myImage.IsHitTestVisible = false;
             myImage.Stretch = Stretch.Fill;
             myContentControl.Style = (Application.LoadComponent(new Uri("/Adorners;Component/Resources/DesignerItem.xaml", UriKind.RelativeOrAbsolute)) as ResourceDictionary)
-            ["DesignerItemStyle"] as Style; ;
+            ["DesignerItemStyle"] as Style;
             myContentControl.Width = 200;
             myContentControl.Height = 200;
             myContentControl.Content = myImage;
@@ -221,9 +217,7 @@ namespace LRPanel
 
         private static void LoadVideoContentControl(String FileName)
         {
-            String sVideoPath = string.Empty;
-
-            sVideoPath = System.IO.Path.Combine(App_Path.AppPath.ReturnPath("Library") + "\\Videos", FileName);
+            String sVideoPath = System.IO.Path.Combine(App_Path.AppPath.ReturnPath("Library") + "\\Videos", FileName);
             MediaElement myMediaElement = new MediaElement();
             // Manual loaded behavior keeps the clip from starting by itself; it plays only when
             // the play button calls Play.
@@ -295,7 +289,7 @@ namespace LRPanel
             ContentControl myContentControl = new ContentControl();
 
             myContentControl.Style = (Application.LoadComponent(new Uri("/Adorners;Component/Resources/DesignerItem.xaml", UriKind.RelativeOrAbsolute)) as ResourceDictionary)
-        ["DesignerItemStyle"] as Style; ;
+        ["DesignerItemStyle"] as Style;
             myContentControl.Width = 200;
             myContentControl.Height = 200;
             myContentControl.Content = s2;
@@ -313,9 +307,7 @@ namespace LRPanel
 
         private static void LoadAudioContentControl(String FileName)
         {
-            String sAudioPath = string.Empty;
-
-            sAudioPath = System.IO.Path.Combine(App_Path.AppPath.ReturnPath("Library") + "\\Audios", FileName);
+            String sAudioPath = System.IO.Path.Combine(App_Path.AppPath.ReturnPath("Library") + "\\Audios", FileName);
             MediaElement myMediaElement = new MediaElement();
             // Manual loaded behavior keeps the clip silent until the play button is clicked.
             myMediaElement.LoadedBehavior = MediaState.Manual;

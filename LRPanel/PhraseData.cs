@@ -115,31 +115,29 @@ namespace LRPanel
                 //分割切片
                 if (slicenumber == 1)
                 {
-                    ip = new iPhoneSlice();
                     // The whole list goes to AddSliceData, which fills at most sixteen cells.
                     ip = AddSliceData(allshapes);
                     listslice.Add(ip);
                 }
                 else
                 {
-                    int tmpI1 = 0;
-                    int tmpj2 = 0;
+                    int sliceStart = 0;
+                    int sliceEnd = 0;
                     for (int i = 0; i < slicenumber; i++)
                     {
-                        ip = new iPhoneSlice();
                         // The window end is inclusive in SepratedSlice, and the next page starts
                         // from the value this page ended on.
-                        tmpj2 = tmpI1 + 16;
-                        if (tmpj2 > allshapes.Count - 1)
+                        sliceEnd = sliceStart + 16;
+                        if (sliceEnd > allshapes.Count - 1)
                         {
                             // Clamping to the last index keeps SepratedSlice from reading past the
                             // end on the final page.
-                            tmpj2 = allshapes.Count - 1;
+                            sliceEnd = allshapes.Count - 1;
                         }
-                        ip = AddSliceData(SepratedSlice(allshapes, tmpI1, tmpj2));
+                        ip = AddSliceData(SepratedSlice(allshapes, sliceStart, sliceEnd));
                         //组合数据
                         listslice.Add(ip);
-                        tmpI1 = tmpj2;
+                        sliceStart = sliceEnd;
                     }
                 }
 
@@ -158,139 +156,139 @@ namespace LRPanel
             try
             {
                 #region 赋值
-                SliceDataType dahta = new SliceDataType();
+                SliceDataType data = new SliceDataType();
                 // Every cell starts hidden, so a short page shows only the cells that get data.
                 // For example, 5 items leave cells 5 to 15 invisible.
-                dahta.i0_VISIBLE = false;
-                dahta.i1_VISIBLE = false;
-                dahta.i2_VISIBLE = false;
-                dahta.i3_VISIBLE = false;
-                dahta.i4_VISIBLE = false;
-                dahta.i5_VISIBLE = false;
-                dahta.i6_VISIBLE = false;
-                dahta.i7_VISIBLE = false;
-                dahta.i8_VISIBLE = false;
-                dahta.i9_VISIBLE = false;
-                dahta.i10_VISIBLE = false;
-                dahta.i11_VISIBLE = false;
-                dahta.i12_VISIBLE = false;
-                dahta.i13_VISIBLE = false;
-                dahta.i14_VISIBLE = false;
-                dahta.i15_VISIBLE = false;
+                data.i0_VISIBLE = false;
+                data.i1_VISIBLE = false;
+                data.i2_VISIBLE = false;
+                data.i3_VISIBLE = false;
+                data.i4_VISIBLE = false;
+                data.i5_VISIBLE = false;
+                data.i6_VISIBLE = false;
+                data.i7_VISIBLE = false;
+                data.i8_VISIBLE = false;
+                data.i9_VISIBLE = false;
+                data.i10_VISIBLE = false;
+                data.i11_VISIBLE = false;
+                data.i12_VISIBLE = false;
+                data.i13_VISIBLE = false;
+                data.i14_VISIBLE = false;
+                data.i15_VISIBLE = false;
                 for (int i = 0; i <= Shapes16.Count - 1; i++)
                 {
                     switch (i)
                     {
                         case 0:
                             {
-                                dahta.i0Source = Shapes16[i].LibImages;
-                                dahta.i0_NAME = Shapes16[i].IconName;
-                                dahta.i0_VISIBLE = true;
+                                data.i0Source = Shapes16[i].LibImages;
+                                data.i0_NAME = Shapes16[i].IconName;
+                                data.i0_VISIBLE = true;
                                 break;
                             }
                         case 1:
                             {
-                                dahta.i1Source = Shapes16[i].LibImages;
-                                dahta.i1_NAME = Shapes16[i].IconName;
-                                dahta.i1_VISIBLE = true;
+                                data.i1Source = Shapes16[i].LibImages;
+                                data.i1_NAME = Shapes16[i].IconName;
+                                data.i1_VISIBLE = true;
                                 break;
                             }
                         case 2:
                             {
-                                dahta.i2Source = Shapes16[i].LibImages;
-                                dahta.i2_NAME = Shapes16[i].IconName;
-                                dahta.i2_VISIBLE = true;
+                                data.i2Source = Shapes16[i].LibImages;
+                                data.i2_NAME = Shapes16[i].IconName;
+                                data.i2_VISIBLE = true;
                                 break;
                             }
                         case 3:
                             {
-                                dahta.i3Source = Shapes16[i].LibImages;
-                                dahta.i3_NAME = Shapes16[i].IconName;
-                                dahta.i3_VISIBLE = true;
+                                data.i3Source = Shapes16[i].LibImages;
+                                data.i3_NAME = Shapes16[i].IconName;
+                                data.i3_VISIBLE = true;
                                 break;
                             }
                         case 4:
                             {
-                                dahta.i4Source = Shapes16[i].LibImages;
-                                dahta.i4_NAME = Shapes16[i].IconName;
-                                dahta.i4_VISIBLE = true;
+                                data.i4Source = Shapes16[i].LibImages;
+                                data.i4_NAME = Shapes16[i].IconName;
+                                data.i4_VISIBLE = true;
                                 break;
                             }
                         case 5:
                             {
-                                dahta.i5Source = Shapes16[i].LibImages;
-                                dahta.i5_NAME = Shapes16[i].IconName;
-                                dahta.i5_VISIBLE = true;
+                                data.i5Source = Shapes16[i].LibImages;
+                                data.i5_NAME = Shapes16[i].IconName;
+                                data.i5_VISIBLE = true;
                                 break;
                             }
                         case 6:
                             {
-                                dahta.i6Source = Shapes16[i].LibImages;
-                                dahta.i6_NAME = Shapes16[i].IconName;
-                                dahta.i6_VISIBLE = true;
+                                data.i6Source = Shapes16[i].LibImages;
+                                data.i6_NAME = Shapes16[i].IconName;
+                                data.i6_VISIBLE = true;
                                 break;
                             }
                         case 7:
                             {
-                                dahta.i7Source = Shapes16[i].LibImages;
-                                dahta.i7_NAME = Shapes16[i].IconName;
-                                dahta.i7_VISIBLE = true;
+                                data.i7Source = Shapes16[i].LibImages;
+                                data.i7_NAME = Shapes16[i].IconName;
+                                data.i7_VISIBLE = true;
                                 break;
                             }
                         case 8:
                             {
-                                dahta.i8Source = Shapes16[i].LibImages;
-                                dahta.i8_NAME = Shapes16[i].IconName;
-                                dahta.i8_VISIBLE = true;
+                                data.i8Source = Shapes16[i].LibImages;
+                                data.i8_NAME = Shapes16[i].IconName;
+                                data.i8_VISIBLE = true;
                                 break;
                             }
                         case 9:
                             {
-                                dahta.i9Source = Shapes16[i].LibImages;
-                                dahta.i9_NAME = Shapes16[i].IconName;
-                                dahta.i9_VISIBLE = true;
+                                data.i9Source = Shapes16[i].LibImages;
+                                data.i9_NAME = Shapes16[i].IconName;
+                                data.i9_VISIBLE = true;
                                 break;
                             }
                         case 10:
                             {
-                                dahta.i10Source = Shapes16[i].LibImages;
-                                dahta.i10_NAME = Shapes16[i].IconName;
-                                dahta.i10_VISIBLE = true;
+                                data.i10Source = Shapes16[i].LibImages;
+                                data.i10_NAME = Shapes16[i].IconName;
+                                data.i10_VISIBLE = true;
                                 break;
                             }
                         case 11:
                             {
-                                dahta.i11Source = Shapes16[i].LibImages;
-                                dahta.i11_NAME = Shapes16[i].IconName;
-                                dahta.i11_VISIBLE = true;
+                                data.i11Source = Shapes16[i].LibImages;
+                                data.i11_NAME = Shapes16[i].IconName;
+                                data.i11_VISIBLE = true;
                                 break;
                             }
                         case 12:
                             {
-                                dahta.i12Source = Shapes16[i].LibImages;
-                                dahta.i12_NAME = Shapes16[i].IconName;
-                                dahta.i12_VISIBLE = true;
+                                data.i12Source = Shapes16[i].LibImages;
+                                data.i12_NAME = Shapes16[i].IconName;
+                                data.i12_VISIBLE = true;
                                 break;
                             }
                         case 13:
                             {
-                                dahta.i13Source = Shapes16[i].LibImages;
-                                dahta.i13_NAME = Shapes16[i].IconName;
-                                dahta.i13_VISIBLE = true;
+                                data.i13Source = Shapes16[i].LibImages;
+                                data.i13_NAME = Shapes16[i].IconName;
+                                data.i13_VISIBLE = true;
                                 break;
                             }
                         case 14:
                             {
-                                dahta.i14Source = Shapes16[i].LibImages;
-                                dahta.i14_NAME = Shapes16[i].IconName;
-                                dahta.i14_VISIBLE = true;
+                                data.i14Source = Shapes16[i].LibImages;
+                                data.i14_NAME = Shapes16[i].IconName;
+                                data.i14_VISIBLE = true;
                                 break;
                             }
                         case 15:
                             {
-                                dahta.i15Source = Shapes16[i].LibImages;
-                                dahta.i15_NAME = Shapes16[i].IconName;
-                                dahta.i15_VISIBLE = true;
+                                data.i15Source = Shapes16[i].LibImages;
+                                data.i15_NAME = Shapes16[i].IconName;
+                                data.i15_VISIBLE = true;
                                 break;
                             }
                     }
@@ -298,7 +296,7 @@ namespace LRPanel
                 #endregion
                 // The data object becomes the DataContext of the slice's grid1, which the cell
                 // bindings read from.
-                iPhoneSlice ip = new iPhoneSlice() { grid1 = { DataContext = dahta } };
+                iPhoneSlice ip = new iPhoneSlice() { grid1 = { DataContext = data } };
 
                 return ip;
             }
@@ -338,14 +336,14 @@ namespace LRPanel
             try
             {
                 int slicenumber = 0;
-                ObservableCollection<PictureDataStruct> allshapes = new LibraryPath().GetPictures();
+                ObservableCollection<PictureDataStruct> allpictures = new LibraryPath().GetPictures();
                 ObservableCollection<iPhonePictureSlice> listslice = new ObservableCollection<iPhonePictureSlice>();
                 //计算切片数量
-                if (allshapes.Count > 16)
+                if (allpictures.Count > 16)
                 {
                     // Ceiling division into pages of sixteen. For example, 40 pictures give 3
                     // pages.
-                    slicenumber = (allshapes.Count % 16 != 0) ? (allshapes.Count / 16 + 1) : (allshapes.Count / 16);
+                    slicenumber = (allpictures.Count % 16 != 0) ? (allpictures.Count / 16 + 1) : (allpictures.Count / 16);
                 }
                 else
                 { slicenumber = 1; }
@@ -358,29 +356,27 @@ namespace LRPanel
                     //分割切片
                     if (slicenumber == 1)
                     {
-                        ip = new iPhonePictureSlice();
                         // A single page takes the full list, which holds sixteen items or fewer.
-                        ip = AddPicturesSliceData(allshapes);
+                        ip = AddPicturesSliceData(allpictures);
                         listslice.Add(ip);
                     }
                     else
                     {
-                        int tmpI1 = 0;
-                        int tmpj2 = 0;
+                        int sliceStart = 0;
+                        int sliceEnd = 0;
                         for (int i = 0; i < slicenumber; i++)
                         {
-                            ip = new iPhonePictureSlice();
-                            tmpj2 = tmpI1 + 16;
+                            sliceEnd = sliceStart + 16;
                             // The end index is inclusive, so it is clamped to the last valid
                             // index.
-                            if (tmpj2 > allshapes.Count - 1)
+                            if (sliceEnd > allpictures.Count - 1)
                             {
-                                tmpj2 = allshapes.Count - 1;
+                                sliceEnd = allpictures.Count - 1;
                             }
-                            ip = AddPicturesSliceData(PictureSepratedSlice(allshapes, tmpI1, tmpj2));
+                            ip = AddPicturesSliceData(PictureSepratedSlice(allpictures, sliceStart, sliceEnd));
                             //组合数据
                             listslice.Add(ip);
-                            tmpI1 = tmpj2;
+                            sliceStart = sliceEnd;
                         }
                     }
 
@@ -404,144 +400,144 @@ namespace LRPanel
             try
             {
                 #region 赋值
-                PictureSliceDataType dahta = new PictureSliceDataType();
-                dahta.i0_VISIBLE = false;
-                dahta.i1_VISIBLE = false;
-                dahta.i2_VISIBLE = false;
-                dahta.i3_VISIBLE = false;
-                dahta.i4_VISIBLE = false;
-                dahta.i5_VISIBLE = false;
-                dahta.i6_VISIBLE = false;
-                dahta.i7_VISIBLE = false;
-                dahta.i8_VISIBLE = false;
-                dahta.i9_VISIBLE = false;
-                dahta.i10_VISIBLE = false;
-                dahta.i11_VISIBLE = false;
-                dahta.i12_VISIBLE = false;
-                dahta.i13_VISIBLE = false;
-                dahta.i14_VISIBLE = false;
-                dahta.i15_VISIBLE = false;
+                PictureSliceDataType data = new PictureSliceDataType();
+                data.i0_VISIBLE = false;
+                data.i1_VISIBLE = false;
+                data.i2_VISIBLE = false;
+                data.i3_VISIBLE = false;
+                data.i4_VISIBLE = false;
+                data.i5_VISIBLE = false;
+                data.i6_VISIBLE = false;
+                data.i7_VISIBLE = false;
+                data.i8_VISIBLE = false;
+                data.i9_VISIBLE = false;
+                data.i10_VISIBLE = false;
+                data.i11_VISIBLE = false;
+                data.i12_VISIBLE = false;
+                data.i13_VISIBLE = false;
+                data.i14_VISIBLE = false;
+                data.i15_VISIBLE = false;
                 for (int i = 0; i <= Pics16.Count - 1; i++)
                 {
                     switch (i)
                     {
                         case 0:
                             {
-                                dahta.i0Source = Pics16[i].LibImages;
-                                dahta.i0_NAME = Pics16[i].IconName;
-                                dahta.i0_VISIBLE = true;
+                                data.i0Source = Pics16[i].LibImages;
+                                data.i0_NAME = Pics16[i].IconName;
+                                data.i0_VISIBLE = true;
                                 break;
                             }
                         case 1:
                             {
-                                dahta.i1Source = Pics16[i].LibImages;
-                                dahta.i1_NAME = Pics16[i].IconName;
-                                dahta.i1_VISIBLE = true;
+                                data.i1Source = Pics16[i].LibImages;
+                                data.i1_NAME = Pics16[i].IconName;
+                                data.i1_VISIBLE = true;
                                 break;
                             }
                         case 2:
                             {
-                                dahta.i2Source = Pics16[i].LibImages;
-                                dahta.i2_NAME = Pics16[i].IconName;
-                                dahta.i2_VISIBLE = true;
+                                data.i2Source = Pics16[i].LibImages;
+                                data.i2_NAME = Pics16[i].IconName;
+                                data.i2_VISIBLE = true;
                                 break;
                             }
                         case 3:
                             {
-                                dahta.i3Source = Pics16[i].LibImages;
-                                dahta.i3_NAME = Pics16[i].IconName;
-                                dahta.i3_VISIBLE = true;
+                                data.i3Source = Pics16[i].LibImages;
+                                data.i3_NAME = Pics16[i].IconName;
+                                data.i3_VISIBLE = true;
                                 break;
                             }
                         case 4:
                             {
-                                dahta.i4Source = Pics16[i].LibImages;
-                                dahta.i4_NAME = Pics16[i].IconName;
-                                dahta.i4_VISIBLE = true;
+                                data.i4Source = Pics16[i].LibImages;
+                                data.i4_NAME = Pics16[i].IconName;
+                                data.i4_VISIBLE = true;
                                 break;
                             }
                         case 5:
                             {
-                                dahta.i5Source = Pics16[i].LibImages;
-                                dahta.i5_NAME = Pics16[i].IconName;
-                                dahta.i5_VISIBLE = true;
+                                data.i5Source = Pics16[i].LibImages;
+                                data.i5_NAME = Pics16[i].IconName;
+                                data.i5_VISIBLE = true;
                                 break;
                             }
                         case 6:
                             {
-                                dahta.i6Source = Pics16[i].LibImages;
-                                dahta.i6_NAME = Pics16[i].IconName;
-                                dahta.i6_VISIBLE = true;
+                                data.i6Source = Pics16[i].LibImages;
+                                data.i6_NAME = Pics16[i].IconName;
+                                data.i6_VISIBLE = true;
                                 break;
                             }
                         case 7:
                             {
-                                dahta.i7Source = Pics16[i].LibImages;
-                                dahta.i7_NAME = Pics16[i].IconName;
-                                dahta.i7_VISIBLE = true;
+                                data.i7Source = Pics16[i].LibImages;
+                                data.i7_NAME = Pics16[i].IconName;
+                                data.i7_VISIBLE = true;
                                 break;
                             }
                         case 8:
                             {
-                                dahta.i8Source = Pics16[i].LibImages;
-                                dahta.i8_NAME = Pics16[i].IconName;
-                                dahta.i8_VISIBLE = true;
+                                data.i8Source = Pics16[i].LibImages;
+                                data.i8_NAME = Pics16[i].IconName;
+                                data.i8_VISIBLE = true;
                                 break;
                             }
                         case 9:
                             {
-                                dahta.i9Source = Pics16[i].LibImages;
-                                dahta.i9_NAME = Pics16[i].IconName;
-                                dahta.i9_VISIBLE = true;
+                                data.i9Source = Pics16[i].LibImages;
+                                data.i9_NAME = Pics16[i].IconName;
+                                data.i9_VISIBLE = true;
                                 break;
                             }
                         case 10:
                             {
-                                dahta.i10Source = Pics16[i].LibImages;
-                                dahta.i10_NAME = Pics16[i].IconName;
-                                dahta.i10_VISIBLE = true;
+                                data.i10Source = Pics16[i].LibImages;
+                                data.i10_NAME = Pics16[i].IconName;
+                                data.i10_VISIBLE = true;
                                 break;
                             }
                         case 11:
                             {
-                                dahta.i11Source = Pics16[i].LibImages;
-                                dahta.i11_NAME = Pics16[i].IconName;
-                                dahta.i11_VISIBLE = true;
+                                data.i11Source = Pics16[i].LibImages;
+                                data.i11_NAME = Pics16[i].IconName;
+                                data.i11_VISIBLE = true;
                                 break;
                             }
                         case 12:
                             {
-                                dahta.i12Source = Pics16[i].LibImages;
-                                dahta.i12_NAME = Pics16[i].IconName;
-                                dahta.i12_VISIBLE = true;
+                                data.i12Source = Pics16[i].LibImages;
+                                data.i12_NAME = Pics16[i].IconName;
+                                data.i12_VISIBLE = true;
                                 break;
                             }
                         case 13:
                             {
-                                dahta.i13Source = Pics16[i].LibImages;
-                                dahta.i13_NAME = Pics16[i].IconName;
-                                dahta.i13_VISIBLE = true;
+                                data.i13Source = Pics16[i].LibImages;
+                                data.i13_NAME = Pics16[i].IconName;
+                                data.i13_VISIBLE = true;
                                 break;
                             }
                         case 14:
                             {
-                                dahta.i14Source = Pics16[i].LibImages;
-                                dahta.i14_NAME = Pics16[i].IconName;
-                                dahta.i14_VISIBLE = true;
+                                data.i14Source = Pics16[i].LibImages;
+                                data.i14_NAME = Pics16[i].IconName;
+                                data.i14_VISIBLE = true;
                                 break;
                             }
                         case 15:
                             {
-                                dahta.i15Source = Pics16[i].LibImages;
-                                dahta.i15_NAME = Pics16[i].IconName;
-                                dahta.i15_VISIBLE = true;
+                                data.i15Source = Pics16[i].LibImages;
+                                data.i15_NAME = Pics16[i].IconName;
+                                data.i15_VISIBLE = true;
                                 break;
                             }
                     }
                 }
                 #endregion
                 // The page data binds through grid1's DataContext.
-                iPhonePictureSlice ip = new iPhonePictureSlice() { grid1 = { DataContext = dahta } };
+                iPhonePictureSlice ip = new iPhonePictureSlice() { grid1 = { DataContext = data } };
 
                 return ip;
             }
@@ -553,14 +549,14 @@ namespace LRPanel
         }
 
         /// <summary>
-        /// Inclusive copy of allshapes[index1..index2].
+        /// Inclusive copy of allpictures[index1..index2].
         /// </summary>
-        private ObservableCollection<PictureDataStruct> PictureSepratedSlice(ObservableCollection<PictureDataStruct> allshapes, int index1, int index2)
+        private ObservableCollection<PictureDataStruct> PictureSepratedSlice(ObservableCollection<PictureDataStruct> allpictures, int index1, int index2)
         {
             ObservableCollection<PictureDataStruct> tmp = new ObservableCollection<PictureDataStruct>();
             for (int i = index1; i <= index2; i++)
             {
-                tmp.Add(allshapes[i]);
+                tmp.Add(allpictures[i]);
             }
             return tmp;
 
@@ -578,14 +574,14 @@ namespace LRPanel
             try
             {
                 int slicenumber = 0;
-                ObservableCollection<VideoDataStruct> allshapes = new LibraryPath().GetVideos();
+                ObservableCollection<VideoDataStruct> allvideos = new LibraryPath().GetVideos();
                 ObservableCollection<iPhoneVideoSlice> listslice = new ObservableCollection<iPhoneVideoSlice>();
                 //计算切片数量
-                if (allshapes.Count > 16)
+                if (allvideos.Count > 16)
                 {
                     // Ceiling division into pages of sixteen. For example, 16 videos give 1 page
                     // and 17 give 2.
-                    slicenumber = (allshapes.Count % 16 != 0) ? (allshapes.Count / 16 + 1) : (allshapes.Count / 16);
+                    slicenumber = (allvideos.Count % 16 != 0) ? (allvideos.Count / 16 + 1) : (allvideos.Count / 16);
                 }
                 else
                 { slicenumber = 1; }
@@ -598,26 +594,24 @@ namespace LRPanel
                     //分割切片
                     if (slicenumber == 1)
                     {
-                        ip = new iPhoneVideoSlice();
-                        ip = AddVideosSliceData(allshapes);
+                        ip = AddVideosSliceData(allvideos);
                         listslice.Add(ip);
                     }
                     else
                     {
-                        int tmpI1 = 0;
-                        int tmpj2 = 0;
+                        int sliceStart = 0;
+                        int sliceEnd = 0;
                         for (int i = 0; i < slicenumber; i++)
                         {
-                            ip = new iPhoneVideoSlice();
-                            tmpj2 = tmpI1 + 16;
-                            if (tmpj2 > allshapes.Count - 1)
+                            sliceEnd = sliceStart + 16;
+                            if (sliceEnd > allvideos.Count - 1)
                             {
-                                tmpj2 = allshapes.Count - 1;
+                                sliceEnd = allvideos.Count - 1;
                             }
-                            ip = AddVideosSliceData(VideoSepratedSlice(allshapes, tmpI1, tmpj2));
+                            ip = AddVideosSliceData(VideoSepratedSlice(allvideos, sliceStart, sliceEnd));
                             //组合数据
                             listslice.Add(ip);
-                            tmpI1 = tmpj2;
+                            sliceStart = sliceEnd;
                         }
                     }
 
@@ -636,149 +630,149 @@ namespace LRPanel
         /// Fills one video page. The cell source is the item's VideoPath rather than an image, and
         /// the name comes from IconName.
         /// </summary>
-        private iPhoneVideoSlice AddVideosSliceData(ObservableCollection<VideoDataStruct> Pics16)
+        private iPhoneVideoSlice AddVideosSliceData(ObservableCollection<VideoDataStruct> Videos16)
         {
             try
             {
                 #region 赋值
-                VideoSliceDataType dahta = new VideoSliceDataType();
-                dahta.i0_VISIBLE = false;
-                dahta.i1_VISIBLE = false;
-                dahta.i2_VISIBLE = false;
-                dahta.i3_VISIBLE = false;
-                dahta.i4_VISIBLE = false;
-                dahta.i5_VISIBLE = false;
-                dahta.i6_VISIBLE = false;
-                dahta.i7_VISIBLE = false;
-                dahta.i8_VISIBLE = false;
-                dahta.i9_VISIBLE = false;
-                dahta.i10_VISIBLE = false;
-                dahta.i11_VISIBLE = false;
-                dahta.i12_VISIBLE = false;
-                dahta.i13_VISIBLE = false;
-                dahta.i14_VISIBLE = false;
-                dahta.i15_VISIBLE = false;
-                for (int i = 0; i <= Pics16.Count - 1; i++)
+                VideoSliceDataType data = new VideoSliceDataType();
+                data.i0_VISIBLE = false;
+                data.i1_VISIBLE = false;
+                data.i2_VISIBLE = false;
+                data.i3_VISIBLE = false;
+                data.i4_VISIBLE = false;
+                data.i5_VISIBLE = false;
+                data.i6_VISIBLE = false;
+                data.i7_VISIBLE = false;
+                data.i8_VISIBLE = false;
+                data.i9_VISIBLE = false;
+                data.i10_VISIBLE = false;
+                data.i11_VISIBLE = false;
+                data.i12_VISIBLE = false;
+                data.i13_VISIBLE = false;
+                data.i14_VISIBLE = false;
+                data.i15_VISIBLE = false;
+                for (int i = 0; i <= Videos16.Count - 1; i++)
                 {
                     switch (i)
                     {
                         case 0:
                             {
-                                dahta.i0Source = Pics16[i].VideoPath;
-                                dahta.i0_NAME = Pics16[i].IconName;
-                                dahta.i0_VISIBLE = true;
+                                data.i0Source = Videos16[i].VideoPath;
+                                data.i0_NAME = Videos16[i].IconName;
+                                data.i0_VISIBLE = true;
                                 break;
                             }
                         case 1:
                             {
-                                dahta.i1Source = Pics16[i].VideoPath;
-                                dahta.i1_NAME = Pics16[i].IconName;
-                                dahta.i1_VISIBLE = true;
+                                data.i1Source = Videos16[i].VideoPath;
+                                data.i1_NAME = Videos16[i].IconName;
+                                data.i1_VISIBLE = true;
                                 break;
                             }
                         case 2:
                             {
-                                dahta.i2Source = Pics16[i].VideoPath;
-                                dahta.i2_NAME = Pics16[i].IconName;
-                                dahta.i2_VISIBLE = true;
+                                data.i2Source = Videos16[i].VideoPath;
+                                data.i2_NAME = Videos16[i].IconName;
+                                data.i2_VISIBLE = true;
                                 break;
                             }
                         case 3:
                             {
-                                dahta.i3Source = Pics16[i].VideoPath;
-                                dahta.i3_NAME = Pics16[i].IconName;
-                                dahta.i3_VISIBLE = true;
+                                data.i3Source = Videos16[i].VideoPath;
+                                data.i3_NAME = Videos16[i].IconName;
+                                data.i3_VISIBLE = true;
                                 break;
                             }
                         case 4:
                             {
-                                dahta.i4Source = Pics16[i].VideoPath;
-                                dahta.i4_NAME = Pics16[i].IconName;
-                                dahta.i4_VISIBLE = true;
+                                data.i4Source = Videos16[i].VideoPath;
+                                data.i4_NAME = Videos16[i].IconName;
+                                data.i4_VISIBLE = true;
                                 break;
                             }
                         case 5:
                             {
-                                dahta.i5Source = Pics16[i].VideoPath;
-                                dahta.i5_NAME = Pics16[i].IconName;
-                                dahta.i5_VISIBLE = true;
+                                data.i5Source = Videos16[i].VideoPath;
+                                data.i5_NAME = Videos16[i].IconName;
+                                data.i5_VISIBLE = true;
                                 break;
                             }
                         case 6:
                             {
-                                dahta.i6Source = Pics16[i].VideoPath;
-                                dahta.i6_NAME = Pics16[i].IconName;
-                                dahta.i6_VISIBLE = true;
+                                data.i6Source = Videos16[i].VideoPath;
+                                data.i6_NAME = Videos16[i].IconName;
+                                data.i6_VISIBLE = true;
                                 break;
                             }
                         case 7:
                             {
-                                dahta.i7Source = Pics16[i].VideoPath;
-                                dahta.i7_NAME = Pics16[i].IconName;
-                                dahta.i7_VISIBLE = true;
+                                data.i7Source = Videos16[i].VideoPath;
+                                data.i7_NAME = Videos16[i].IconName;
+                                data.i7_VISIBLE = true;
                                 break;
                             }
                         case 8:
                             {
-                                dahta.i8Source = Pics16[i].VideoPath;
-                                dahta.i8_NAME = Pics16[i].IconName;
-                                dahta.i8_VISIBLE = true;
+                                data.i8Source = Videos16[i].VideoPath;
+                                data.i8_NAME = Videos16[i].IconName;
+                                data.i8_VISIBLE = true;
                                 break;
                             }
                         case 9:
                             {
-                                dahta.i9Source = Pics16[i].VideoPath;
-                                dahta.i9_NAME = Pics16[i].IconName;
-                                dahta.i9_VISIBLE = true;
+                                data.i9Source = Videos16[i].VideoPath;
+                                data.i9_NAME = Videos16[i].IconName;
+                                data.i9_VISIBLE = true;
                                 break;
                             }
                         case 10:
                             {
-                                dahta.i10Source = Pics16[i].VideoPath;
-                                dahta.i10_NAME = Pics16[i].IconName;
-                                dahta.i10_VISIBLE = true;
+                                data.i10Source = Videos16[i].VideoPath;
+                                data.i10_NAME = Videos16[i].IconName;
+                                data.i10_VISIBLE = true;
                                 break;
                             }
                         case 11:
                             {
-                                dahta.i11Source = Pics16[i].VideoPath;
-                                dahta.i11_NAME = Pics16[i].IconName;
-                                dahta.i11_VISIBLE = true;
+                                data.i11Source = Videos16[i].VideoPath;
+                                data.i11_NAME = Videos16[i].IconName;
+                                data.i11_VISIBLE = true;
                                 break;
                             }
                         case 12:
                             {
-                                dahta.i12Source = Pics16[i].VideoPath;
-                                dahta.i12_NAME = Pics16[i].IconName;
-                                dahta.i12_VISIBLE = true;
+                                data.i12Source = Videos16[i].VideoPath;
+                                data.i12_NAME = Videos16[i].IconName;
+                                data.i12_VISIBLE = true;
                                 break;
                             }
                         case 13:
                             {
-                                dahta.i13Source = Pics16[i].VideoPath;
-                                dahta.i13_NAME = Pics16[i].IconName;
-                                dahta.i13_VISIBLE = true;
+                                data.i13Source = Videos16[i].VideoPath;
+                                data.i13_NAME = Videos16[i].IconName;
+                                data.i13_VISIBLE = true;
                                 break;
                             }
                         case 14:
                             {
-                                dahta.i14Source = Pics16[i].VideoPath;
-                                dahta.i14_NAME = Pics16[i].IconName;
-                                dahta.i14_VISIBLE = true;
+                                data.i14Source = Videos16[i].VideoPath;
+                                data.i14_NAME = Videos16[i].IconName;
+                                data.i14_VISIBLE = true;
                                 break;
                             }
                         case 15:
                             {
-                                dahta.i15Source = Pics16[i].VideoPath;
-                                dahta.i15_NAME = Pics16[i].IconName;
-                                dahta.i15_VISIBLE = true;
+                                data.i15Source = Videos16[i].VideoPath;
+                                data.i15_NAME = Videos16[i].IconName;
+                                data.i15_VISIBLE = true;
                                 break;
                             }
                     }
                 }
                 #endregion
                 // The page data binds through grid1's DataContext.
-                iPhoneVideoSlice ip = new iPhoneVideoSlice() { grid1 = { DataContext = dahta } };
+                iPhoneVideoSlice ip = new iPhoneVideoSlice() { grid1 = { DataContext = data } };
 
                 return ip;
             }
@@ -790,15 +784,15 @@ namespace LRPanel
         }
 
         /// <summary>
-        /// Inclusive copy of allshapes[index1..index2]. Indexes outside the list throw, and the
+        /// Inclusive copy of allvideos[index1..index2]. Indexes outside the list throw, and the
         /// caller's try turns that into null.
         /// </summary>
-        private ObservableCollection<VideoDataStruct> VideoSepratedSlice(ObservableCollection<VideoDataStruct> allshapes, int index1, int index2)
+        private ObservableCollection<VideoDataStruct> VideoSepratedSlice(ObservableCollection<VideoDataStruct> allvideos, int index1, int index2)
         {
             ObservableCollection<VideoDataStruct> tmp = new ObservableCollection<VideoDataStruct>();
             for (int i = index1; i <= index2; i++)
             {
-                tmp.Add(allshapes[i]);
+                tmp.Add(allvideos[i]);
             }
             return tmp;
 
@@ -816,14 +810,14 @@ namespace LRPanel
             try
             {
                 int slicenumber = 0;
-                ObservableCollection<AudioDataStruct> allshapes = new LibraryPath().GetAudios();
+                ObservableCollection<AudioDataStruct> allaudios = new LibraryPath().GetAudios();
                 ObservableCollection<iPhoneAudioSlice> listslice = new ObservableCollection<iPhoneAudioSlice>();
                 //计算切片数量
-                if (allshapes.Count > 16)
+                if (allaudios.Count > 16)
                 {
                     // Ceiling division into pages of sixteen. For example, 48 clips give exactly 3
                     // pages.
-                    slicenumber = (allshapes.Count % 16 != 0) ? (allshapes.Count / 16 + 1) : (allshapes.Count / 16);
+                    slicenumber = (allaudios.Count % 16 != 0) ? (allaudios.Count / 16 + 1) : (allaudios.Count / 16);
                 }
                 else
                 { slicenumber = 1; }
@@ -836,26 +830,24 @@ namespace LRPanel
                     //分割切片
                     if (slicenumber == 1)
                     {
-                        ip = new iPhoneAudioSlice();
-                        ip = AddAudiosSliceData(allshapes);
+                        ip = AddAudiosSliceData(allaudios);
                         listslice.Add(ip);
                     }
                     else
                     {
-                        int tmpI1 = 0;
-                        int tmpj2 = 0;
+                        int sliceStart = 0;
+                        int sliceEnd = 0;
                         for (int i = 0; i < slicenumber; i++)
                         {
-                            ip = new iPhoneAudioSlice();
-                            tmpj2 = tmpI1 + 16;
-                            if (tmpj2 > allshapes.Count - 1)
+                            sliceEnd = sliceStart + 16;
+                            if (sliceEnd > allaudios.Count - 1)
                             {
-                                tmpj2 = allshapes.Count - 1;
+                                sliceEnd = allaudios.Count - 1;
                             }
-                            ip = AddAudiosSliceData(AudioSepratedSlice(allshapes, tmpI1, tmpj2));
+                            ip = AddAudiosSliceData(AudioSepratedSlice(allaudios, sliceStart, sliceEnd));
                             //组合数据
                             listslice.Add(ip);
-                            tmpI1 = tmpj2;
+                            sliceStart = sliceEnd;
                         }
                     }
 
@@ -874,149 +866,149 @@ namespace LRPanel
         /// Fills one audio page from AudioPath and IconName. Unused cells stay hidden, and items
         /// past sixteen are dropped.
         /// </summary>
-        private iPhoneAudioSlice AddAudiosSliceData(ObservableCollection<AudioDataStruct> Pics16)
+        private iPhoneAudioSlice AddAudiosSliceData(ObservableCollection<AudioDataStruct> Audios16)
         {
             try
             {
                 #region 赋值
-                AudioSliceDataType dahta = new AudioSliceDataType();
-                dahta.i0_VISIBLE = false;
-                dahta.i1_VISIBLE = false;
-                dahta.i2_VISIBLE = false;
-                dahta.i3_VISIBLE = false;
-                dahta.i4_VISIBLE = false;
-                dahta.i5_VISIBLE = false;
-                dahta.i6_VISIBLE = false;
-                dahta.i7_VISIBLE = false;
-                dahta.i8_VISIBLE = false;
-                dahta.i9_VISIBLE = false;
-                dahta.i10_VISIBLE = false;
-                dahta.i11_VISIBLE = false;
-                dahta.i12_VISIBLE = false;
-                dahta.i13_VISIBLE = false;
-                dahta.i14_VISIBLE = false;
-                dahta.i15_VISIBLE = false;
-                for (int i = 0; i <= Pics16.Count - 1; i++)
+                AudioSliceDataType data = new AudioSliceDataType();
+                data.i0_VISIBLE = false;
+                data.i1_VISIBLE = false;
+                data.i2_VISIBLE = false;
+                data.i3_VISIBLE = false;
+                data.i4_VISIBLE = false;
+                data.i5_VISIBLE = false;
+                data.i6_VISIBLE = false;
+                data.i7_VISIBLE = false;
+                data.i8_VISIBLE = false;
+                data.i9_VISIBLE = false;
+                data.i10_VISIBLE = false;
+                data.i11_VISIBLE = false;
+                data.i12_VISIBLE = false;
+                data.i13_VISIBLE = false;
+                data.i14_VISIBLE = false;
+                data.i15_VISIBLE = false;
+                for (int i = 0; i <= Audios16.Count - 1; i++)
                 {
                     switch (i)
                     {
                         case 0:
                             {
-                                dahta.i0Source = Pics16[i].AudioPath;
-                                dahta.i0_NAME = Pics16[i].IconName;
-                                dahta.i0_VISIBLE = true;
+                                data.i0Source = Audios16[i].AudioPath;
+                                data.i0_NAME = Audios16[i].IconName;
+                                data.i0_VISIBLE = true;
                                 break;
                             }
                         case 1:
                             {
-                                dahta.i1Source = Pics16[i].AudioPath;
-                                dahta.i1_NAME = Pics16[i].IconName;
-                                dahta.i1_VISIBLE = true;
+                                data.i1Source = Audios16[i].AudioPath;
+                                data.i1_NAME = Audios16[i].IconName;
+                                data.i1_VISIBLE = true;
                                 break;
                             }
                         case 2:
                             {
-                                dahta.i2Source = Pics16[i].AudioPath;
-                                dahta.i2_NAME = Pics16[i].IconName;
-                                dahta.i2_VISIBLE = true;
+                                data.i2Source = Audios16[i].AudioPath;
+                                data.i2_NAME = Audios16[i].IconName;
+                                data.i2_VISIBLE = true;
                                 break;
                             }
                         case 3:
                             {
-                                dahta.i3Source = Pics16[i].AudioPath;
-                                dahta.i3_NAME = Pics16[i].IconName;
-                                dahta.i3_VISIBLE = true;
+                                data.i3Source = Audios16[i].AudioPath;
+                                data.i3_NAME = Audios16[i].IconName;
+                                data.i3_VISIBLE = true;
                                 break;
                             }
                         case 4:
                             {
-                                dahta.i4Source = Pics16[i].AudioPath;
-                                dahta.i4_NAME = Pics16[i].IconName;
-                                dahta.i4_VISIBLE = true;
+                                data.i4Source = Audios16[i].AudioPath;
+                                data.i4_NAME = Audios16[i].IconName;
+                                data.i4_VISIBLE = true;
                                 break;
                             }
                         case 5:
                             {
-                                dahta.i5Source = Pics16[i].AudioPath;
-                                dahta.i5_NAME = Pics16[i].IconName;
-                                dahta.i5_VISIBLE = true;
+                                data.i5Source = Audios16[i].AudioPath;
+                                data.i5_NAME = Audios16[i].IconName;
+                                data.i5_VISIBLE = true;
                                 break;
                             }
                         case 6:
                             {
-                                dahta.i6Source = Pics16[i].AudioPath;
-                                dahta.i6_NAME = Pics16[i].IconName;
-                                dahta.i6_VISIBLE = true;
+                                data.i6Source = Audios16[i].AudioPath;
+                                data.i6_NAME = Audios16[i].IconName;
+                                data.i6_VISIBLE = true;
                                 break;
                             }
                         case 7:
                             {
-                                dahta.i7Source = Pics16[i].AudioPath;
-                                dahta.i7_NAME = Pics16[i].IconName;
-                                dahta.i7_VISIBLE = true;
+                                data.i7Source = Audios16[i].AudioPath;
+                                data.i7_NAME = Audios16[i].IconName;
+                                data.i7_VISIBLE = true;
                                 break;
                             }
                         case 8:
                             {
-                                dahta.i8Source = Pics16[i].AudioPath;
-                                dahta.i8_NAME = Pics16[i].IconName;
-                                dahta.i8_VISIBLE = true;
+                                data.i8Source = Audios16[i].AudioPath;
+                                data.i8_NAME = Audios16[i].IconName;
+                                data.i8_VISIBLE = true;
                                 break;
                             }
                         case 9:
                             {
-                                dahta.i9Source = Pics16[i].AudioPath;
-                                dahta.i9_NAME = Pics16[i].IconName;
-                                dahta.i9_VISIBLE = true;
+                                data.i9Source = Audios16[i].AudioPath;
+                                data.i9_NAME = Audios16[i].IconName;
+                                data.i9_VISIBLE = true;
                                 break;
                             }
                         case 10:
                             {
-                                dahta.i10Source = Pics16[i].AudioPath;
-                                dahta.i10_NAME = Pics16[i].IconName;
-                                dahta.i10_VISIBLE = true;
+                                data.i10Source = Audios16[i].AudioPath;
+                                data.i10_NAME = Audios16[i].IconName;
+                                data.i10_VISIBLE = true;
                                 break;
                             }
                         case 11:
                             {
-                                dahta.i11Source = Pics16[i].AudioPath;
-                                dahta.i11_NAME = Pics16[i].IconName;
-                                dahta.i11_VISIBLE = true;
+                                data.i11Source = Audios16[i].AudioPath;
+                                data.i11_NAME = Audios16[i].IconName;
+                                data.i11_VISIBLE = true;
                                 break;
                             }
                         case 12:
                             {
-                                dahta.i12Source = Pics16[i].AudioPath;
-                                dahta.i12_NAME = Pics16[i].IconName;
-                                dahta.i12_VISIBLE = true;
+                                data.i12Source = Audios16[i].AudioPath;
+                                data.i12_NAME = Audios16[i].IconName;
+                                data.i12_VISIBLE = true;
                                 break;
                             }
                         case 13:
                             {
-                                dahta.i13Source = Pics16[i].AudioPath;
-                                dahta.i13_NAME = Pics16[i].IconName;
-                                dahta.i13_VISIBLE = true;
+                                data.i13Source = Audios16[i].AudioPath;
+                                data.i13_NAME = Audios16[i].IconName;
+                                data.i13_VISIBLE = true;
                                 break;
                             }
                         case 14:
                             {
-                                dahta.i14Source = Pics16[i].AudioPath;
-                                dahta.i14_NAME = Pics16[i].IconName;
-                                dahta.i14_VISIBLE = true;
+                                data.i14Source = Audios16[i].AudioPath;
+                                data.i14_NAME = Audios16[i].IconName;
+                                data.i14_VISIBLE = true;
                                 break;
                             }
                         case 15:
                             {
-                                dahta.i15Source = Pics16[i].AudioPath;
-                                dahta.i15_NAME = Pics16[i].IconName;
-                                dahta.i15_VISIBLE = true;
+                                data.i15Source = Audios16[i].AudioPath;
+                                data.i15_NAME = Audios16[i].IconName;
+                                data.i15_VISIBLE = true;
                                 break;
                             }
                     }
                 }
                 #endregion
                 // The page data binds through grid1's DataContext.
-                iPhoneAudioSlice ip = new iPhoneAudioSlice() { grid1 = { DataContext = dahta } };
+                iPhoneAudioSlice ip = new iPhoneAudioSlice() { grid1 = { DataContext = data } };
 
                 return ip;
             }
@@ -1027,14 +1019,14 @@ namespace LRPanel
 
         }
         /// <summary>
-        /// Inclusive copy of allshapes[index1..index2].
+        /// Inclusive copy of allaudios[index1..index2].
         /// </summary>
-        private ObservableCollection<AudioDataStruct> AudioSepratedSlice(ObservableCollection<AudioDataStruct> allshapes, int index1, int index2)
+        private ObservableCollection<AudioDataStruct> AudioSepratedSlice(ObservableCollection<AudioDataStruct> allaudios, int index1, int index2)
         {
             ObservableCollection<AudioDataStruct> tmp = new ObservableCollection<AudioDataStruct>();
             for (int i = index1; i <= index2; i++)
             {
-                tmp.Add(allshapes[i]);
+                tmp.Add(allaudios[i]);
             }
             return tmp;
 

@@ -12,7 +12,7 @@ namespace LRPanel
       /// Raised by btDelete. With no subscriber, the invoke on btDelete_Click throws
       /// NullReferenceException.
       /// </summary>
-      public event Action DeleteVideoButton; 
+      public event Action DeleteAudioButton; 
       public string audioSource
       {
           get { return (string)GetValue(AudioSourceProperty); }
@@ -64,7 +64,7 @@ namespace LRPanel
 
         private void btDelete_Click(object sender, RoutedEventArgs e)
         {
-            DeleteVideoButton();
+            DeleteAudioButton();
         }
         private void myGrid_Click(object sender, MouseButtonEventArgs e)
         {

@@ -106,13 +106,11 @@ namespace LRPanel
                 var sliceDesigners = phraseData.GetLibData(RightPanelButtonType.Shapes);
             
             
-                // This local is always null, so the ?? always picks the delegate that closes the
-                // window. Clicking an item's content therefore closes the library.
-                PassContentClickCommandToInkCanvas passContentClickCommandToInkCanvas = null;
+                // Clicking an item's content closes the library.
             foreach (var sliceDesigner in sliceDesigners)
             {
                 #region 在主窗口加载事件来容器链表(切换列表)
-                sliceDesigner.passContentClickCommandToInkCanvas += passContentClickCommandToInkCanvas ?? delegate(LibContentType t, string s) { this.Close(); };
+                sliceDesigner.passContentClickCommandToInkCanvas += delegate(LibContentType t, string s) { this.Close(); };
                 #endregion
                 #region 在主窗口加载事件来容器链表(展开列表)
                 // A refresh requested by an item, such as after a delete, clears and rebuilds the
@@ -145,13 +143,11 @@ namespace LRPanel
                 busy.Owner = this;
                 busy.Show();
                 phraseData = new PhraseData();
-                ObservableCollection<iPhonePictureSlice> sliceDesigners = new ObservableCollection<iPhonePictureSlice>();
-                sliceDesigners = phraseData.GetPicturesLibData(RightPanelButtonType.Pictures);
-                PassContentClickCommandToInkCanvas passContentClickCommandToInkCanvas = null;
+                ObservableCollection<iPhonePictureSlice> sliceDesigners = phraseData.GetPicturesLibData(RightPanelButtonType.Pictures);
                 foreach (var sliceDesigner in sliceDesigners)
                 {
                     #region 在主窗口加载事件来容器链表(切换列表)
-                    sliceDesigner.passContentClickCommandToInkCanvas += passContentClickCommandToInkCanvas ?? delegate(LibContentType t, string s) { this.Close(); };
+                    sliceDesigner.passContentClickCommandToInkCanvas += delegate(LibContentType t, string s) { this.Close(); };
                     #endregion
                     #region 在主窗口加载事件来容器链表(展开列表)
                     sliceDesigner.RefreshWin += delegate
@@ -184,13 +180,11 @@ namespace LRPanel
                 busy.Show();
 
                 phraseData = new PhraseData();
-                ObservableCollection<iPhoneVideoSlice> sliceDesigners = new ObservableCollection<iPhoneVideoSlice>();
-                sliceDesigners = phraseData.GetVideosLibData(RightPanelButtonType.Videos);
-                PassContentClickCommandToInkCanvas passContentClickCommandToInkCanvas = null;
+                ObservableCollection<iPhoneVideoSlice> sliceDesigners = phraseData.GetVideosLibData(RightPanelButtonType.Videos);
                 foreach (var sliceDesigner in sliceDesigners)
                 {
                     #region 在主窗口加载事件来容器链表(切换列表)
-                    sliceDesigner.passContentClickCommandToInkCanvas += passContentClickCommandToInkCanvas ?? delegate(LibContentType t, string s)
+                    sliceDesigner.passContentClickCommandToInkCanvas += delegate(LibContentType t, string s)
                     { this.Close(); };
                     #endregion
                     #region 在主窗口加载事件来容器链表(展开列表)
@@ -223,13 +217,11 @@ namespace LRPanel
                 busy.Show();
 
                 phraseData = new PhraseData();
-                ObservableCollection<iPhoneAudioSlice> sliceDesigners = new ObservableCollection<iPhoneAudioSlice>();
-                sliceDesigners = phraseData.GetAudiosLibData(RightPanelButtonType.Audios);
-                PassContentClickCommandToInkCanvas passContentClickCommandToInkCanvas = null;
+                ObservableCollection<iPhoneAudioSlice> sliceDesigners = phraseData.GetAudiosLibData(RightPanelButtonType.Audios);
                 foreach (var sliceDesigner in sliceDesigners)
                 {
                     #region 在主窗口加载事件来容器链表(切换列表)
-                    sliceDesigner.passContentClickCommandToInkCanvas += passContentClickCommandToInkCanvas ?? delegate(LibContentType t, string s)
+                    sliceDesigner.passContentClickCommandToInkCanvas += delegate(LibContentType t, string s)
                     { this.Close(); };
                     #endregion
                     #region 在主窗口加载事件来容器链表(展开列表)
@@ -411,13 +403,13 @@ namespace LRPanel
                        busy.Owner = this;
                        busy.Show();
                        AddLib.DataStore.FolderPath = dialog.SelectedPath;
-                       AddLib.WinLibSelect wps = new AddLib.WinLibSelect();
+                       AddLib.WinLibSelect selectWin = new AddLib.WinLibSelect();
                        // When the selection window reports new items, the library is rebuilt
                        // through the type switch. Pictures, videos and audio use their own
                        // handlers instead.
-                       wps.UpdateLib += winLib_UpdateLib;
-                       wps.Topmost = true;
-                       wps.Show();
+                       selectWin.UpdateLib += winLib_UpdateLib;
+                       selectWin.Topmost = true;
+                       selectWin.Show();
                        // The busy indicator closes as soon as the selection window is shown, not
                        // when it finishes.
                        busy.Close();
@@ -447,10 +439,10 @@ namespace LRPanel
                         busy.Owner = this;
                         busy.Show();
                         AddLib.Pictures.PictureDataStore.FolderPath = dialog.SelectedPath;
-                        AddLib.WinPictureLibSelect wps = new AddLib.WinPictureLibSelect();
-                        wps.UpdateLib += winLib_UpdateLib_Pictures;
-                        wps.Topmost = true;
-                        wps.Show();
+                        AddLib.WinPictureLibSelect selectWin = new AddLib.WinPictureLibSelect();
+                        selectWin.UpdateLib += winLib_UpdateLib_Pictures;
+                        selectWin.Topmost = true;
+                        selectWin.Show();
                         busy.Close();
                     }
                 }
@@ -477,10 +469,10 @@ namespace LRPanel
                         busy.Owner = this;
                         busy.Show();
                         AddLib.Videos.VideoDataStore.FolderPath = dialog.SelectedPath;
-                        AddLib.WinVideoLibSelect wps = new AddLib.WinVideoLibSelect();
-                        wps.UpdateLib += winLib_UpdateLib_Videos;
-                        wps.Topmost = true;
-                        wps.Show();
+                        AddLib.WinVideoLibSelect selectWin = new AddLib.WinVideoLibSelect();
+                        selectWin.UpdateLib += winLib_UpdateLib_Videos;
+                        selectWin.Topmost = true;
+                        selectWin.Show();
                         busy.Close();
                     }
                 }
@@ -508,10 +500,10 @@ namespace LRPanel
                         busy.Owner = this;
                         busy.Show();
                         AddLib.Audios.AudioDataStore.FolderPath = dialog.SelectedPath;
-                        AddLib.WinAudioLibSelect wps = new AddLib.WinAudioLibSelect();
-                        wps.UpdateLib += winLib_UpdateLib_Audios;
-                        wps.Topmost = true;
-                        wps.Show();
+                        AddLib.WinAudioLibSelect selectWin = new AddLib.WinAudioLibSelect();
+                        selectWin.UpdateLib += winLib_UpdateLib_Audios;
+                        selectWin.Topmost = true;
+                        selectWin.Show();
                         busy.Close();
                     }
                 }
@@ -641,8 +633,7 @@ namespace LRPanel
             // iPhoneWinType.
             foreach (iPhoneSlice slice in myStackPanel.Items)
             {
-                EditSlice editSlice1 = slice;
-                editSlice.Add(editSlice1);
+                editSlice.Add(slice);
             }
             
         }
@@ -650,24 +641,21 @@ namespace LRPanel
         {
             foreach (iPhonePictureSlice slice in myStackPanel.Items)
             {
-                EditSlice editSlice1 = slice;
-                editSlice.Add(editSlice1);
+                editSlice.Add(slice);
             }           
         }
         private void VideosInterface(List<EditSlice> editSlice)
         {
             foreach (iPhoneVideoSlice slice in myStackPanel.Items)
             {
-                EditSlice editSlice1 = slice;
-                editSlice.Add(editSlice1);
+                editSlice.Add(slice);
             }           
         }
         private void AudiosInterface(List<EditSlice> editSlice)
         {
             foreach (iPhoneAudioSlice slice in myStackPanel.Items)
             {
-                EditSlice editSlice1 = slice;
-                editSlice.Add(editSlice1);
+                editSlice.Add(slice);
             }           
         }
         public bool EditSwitchIsOn
