@@ -32,15 +32,15 @@ namespace AddLib
                 {
                     svgFileInfo = new ObservableCollection<SVGFileInfo>();
                     DirectoryInfo dInfo = new DirectoryInfo(FolderPath);
-                    FileSystemInfo[] ssoFileSystemInfo = dInfo.GetFileSystemInfos();
+                    FileSystemInfo[] fileSystemInfos = dInfo.GetFileSystemInfos();
                     // Sorting by name keeps the list order the same between loads.
-                    var sortedFiles = ssoFileSystemInfo.OrderBy(f => f.Name);
+                    var sortedFiles = fileSystemInfos.OrderBy(f => f.Name);
                     foreach (var item in sortedFiles)
                     {
                         string CurFile = item.ToString().Trim();
-                        string tstr = Path.GetExtension(CurFile).ToLower().Trim();
+                        string extension = Path.GetExtension(CurFile).ToLower().Trim();
                         // The extension is lower-cased first, so ".SVG" also matches.
-                        if (tstr == ".svg")
+                        if (extension == ".svg")
                         {
                             SVGFileInfo file = new SVGFileInfo();
                             // An unreadable drawing leaves a null image but keeps the entry, so
@@ -50,8 +50,6 @@ namespace AddLib
                             svgFileInfo.Add(file);
                         }
                     }
-                    ssoFileSystemInfo = null;
-                    sortedFiles = null;
 
                     // Throws if ParentWindow was never assigned.
                     ParentWindow.listBox1.ItemsSource = svgFileInfo;

@@ -35,15 +35,15 @@ namespace AddLib.Audios
                 {
                     audioFileInfo = new ObservableCollection<AudioFileInfo>();
                     DirectoryInfo dInfo = new DirectoryInfo(FolderPath);
-                    FileSystemInfo[] ssoFileSystemInfo = dInfo.GetFileSystemInfos();
+                    FileSystemInfo[] fileSystemInfos = dInfo.GetFileSystemInfos();
                     // Sorting by name keeps the list order the same between loads.
-                    var sortedFiles = ssoFileSystemInfo.OrderBy(f => f.Name);
+                    var sortedFiles = fileSystemInfos.OrderBy(f => f.Name);
                     foreach (var item in sortedFiles)
                     {
                         string CurFile = item.ToString().Trim();
-                        string tstr = Path.GetExtension(CurFile).ToLower().Trim();
+                        string extension = Path.GetExtension(CurFile).ToLower().Trim();
                         // Only sound files are listed, so no folder or other file reaches the copy.
-                        if (tstr == ".mp3" || tstr == ".wav" || tstr == ".wma")
+                        if (extension == ".mp3" || extension == ".wav" || extension == ".wma")
                         {
                             AudioFileInfo file = new AudioFileInfo();
                             file.AudioFile = new Uri(FolderPath + "\\" + CurFile, UriKind.RelativeOrAbsolute);
@@ -51,8 +51,6 @@ namespace AddLib.Audios
                             audioFileInfo.Add(file);
                         }
                     }
-                    ssoFileSystemInfo = null;
-                    sortedFiles = null;
                     // ParentWindow must be set by now; LibSelect_Loaded assigns it before calling
                     // here.
                     ParentWindow.listBox1.ItemsSource = audioFileInfo;

@@ -31,15 +31,15 @@ namespace AddLib.Pictures
                 {
                     picFileInfo = new ObservableCollection<PictureFileInfo>();
                     DirectoryInfo dInfo = new DirectoryInfo(FolderPath);
-                    FileSystemInfo[] ssoFileSystemInfo = dInfo.GetFileSystemInfos();
-                    var sortedFiles = ssoFileSystemInfo.OrderBy(f => f.Name);
+                    FileSystemInfo[] fileSystemInfos = dInfo.GetFileSystemInfos();
+                    var sortedFiles = fileSystemInfos.OrderBy(f => f.Name);
                     foreach (var item in sortedFiles)
                     {
                         string CurFile = item.ToString().Trim();
-                        string tstr = Path.GetExtension(CurFile).ToLower().Trim();
+                        string extension = Path.GetExtension(CurFile).ToLower().Trim();
                         // Extensions are lower-cased first, so ".JPG" matches too. Any other type
                         // is skipped.
-                        if (tstr == ".jpg" || tstr == ".gif" || tstr == ".png" || tstr == ".bmp")
+                        if (extension == ".jpg" || extension == ".gif" || extension == ".png" || extension == ".bmp")
                         {
                             PictureFileInfo file = new PictureFileInfo();
                             // A file that cannot be read keeps its entry with a null image, so it
@@ -49,8 +49,6 @@ namespace AddLib.Pictures
                             picFileInfo.Add(file);
                         }
                     }
-                    ssoFileSystemInfo = null;
-                    sortedFiles = null;
                     ParentWindow.listBox1.ItemsSource = picFileInfo;
                 }
             }

@@ -32,15 +32,15 @@ namespace AddLib.Videos
                 {
                     videoFileInfo = new ObservableCollection<VideoFileInfo>();
                     DirectoryInfo dInfo = new DirectoryInfo(FolderPath);
-                    FileSystemInfo[] ssoFileSystemInfo = dInfo.GetFileSystemInfos();
-                    var sortedFiles = ssoFileSystemInfo.OrderBy(f => f.Name);
+                    FileSystemInfo[] fileSystemInfos = dInfo.GetFileSystemInfos();
+                    var sortedFiles = fileSystemInfos.OrderBy(f => f.Name);
                     foreach (var item in sortedFiles)
                     {
                         string CurFile = item.ToString().Trim();
                         // Lower-casing makes the extension check case-insensitive, so ".MP4" is
                         // accepted.
-                        string tstr = Path.GetExtension(CurFile).ToLower().Trim();
-                        if (tstr == ".mp4" || tstr == ".wmv" || tstr == ".avi")
+                        string extension = Path.GetExtension(CurFile).ToLower().Trim();
+                        if (extension == ".mp4" || extension == ".wmv" || extension == ".avi")
                         {
                             VideoFileInfo file = new VideoFileInfo();
                             // UriKind.Absolute throws for a relative FolderPath, so FolderPath
@@ -50,8 +50,6 @@ namespace AddLib.Videos
                             videoFileInfo.Add(file);
                         }
                     }
-                    ssoFileSystemInfo = null;
-                    sortedFiles = null;
                     // ParentWindow must already be set, which LibSelect_Loaded does before the
                     // call.
                     ParentWindow.listBox1.ItemsSource = videoFileInfo;
