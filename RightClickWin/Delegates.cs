@@ -10,5 +10,5 @@ namespace RightClickWin
     /// <summary>
     /// Takes a RightMenuMouseButton that names the hold-menu action.
     /// </summary>
-    public delegate void ButtonsClick(RightMenuMouseButton rmm);
+    public delegate void ButtonsClick(RightMenuMouseButton button);
 }

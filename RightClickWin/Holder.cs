@@ -60,8 +60,7 @@ namespace RightClickWin
         {
             if (Holder.stopWatch.IsRunning)
             {
-                var T = Holder.stopWatch.ElapsedMilliseconds;
-                return T;
+                return Holder.stopWatch.ElapsedMilliseconds;
             }
             return 0;
         }

@@ -67,8 +67,7 @@ namespace RightClickWin
             // just begun.
             if (stopWatch.IsRunning)
             {
-                long time = stopWatch.ElapsedMilliseconds;
-                return time;
+                return stopWatch.ElapsedMilliseconds;
             }
             else
             {

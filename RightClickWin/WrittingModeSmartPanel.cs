@@ -29,7 +29,7 @@ namespace RightClickWin
         /// <summary>
         /// 检查鼠标按下的事件，如果2秒钟以后还按着这个位置，会弹出界面；
         /// </summary>
-        public void CheckMouseDownForOneSecond(int warpedX, int warpedY)
+        public void CheckMouseDownForTwoSeconds(int warpedX, int warpedY)
         {
             // Each call stops the timer of the press before it and creates a new one, whose Tick
             // handler keeps the coordinates passed to that call.

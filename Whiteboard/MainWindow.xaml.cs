@@ -44,7 +44,7 @@ namespace Whiteboard
             pressPoint = inkCanvas.PointToScreen(e.GetPosition(inkCanvas));
             if (Holder.WrittingMode)
             {
-                writtingModeSmartPanel.CheckMouseDownForOneSecond((int)pressPoint.X, (int)pressPoint.Y);
+                writtingModeSmartPanel.CheckMouseDownForTwoSeconds((int)pressPoint.X, (int)pressPoint.Y);
                 return;
             }
             Holder.ClickX = (int)pressPoint.X;

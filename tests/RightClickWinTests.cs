@@ -32,7 +32,7 @@ public class RightClickWinTests
         int raised = 0;
         var started = DateTime.Now;
         panel.OpenSmartPanel += p => { raised++; check(p, DateTime.Now - started); };
-        panel.CheckMouseDownForOneSecond(100, 200);
+        panel.CheckMouseDownForTwoSeconds(100, 200);
         var frame = new DispatcherFrame();
         var guardTimer = new DispatcherTimer { Interval = guard };
         guardTimer.Tick += (s, e) => { guardTimer.Stop(); frame.Continue = false; };
@@ -54,7 +54,7 @@ public class RightClickWinTests
 
         // A press whose check is still running is replaced by the next one: only the newer fires.
         var pressedTwice = new WrittingModeSmartPanel();
-        pressedTwice.CheckMouseDownForOneSecond(10, 20);
+        pressedTwice.CheckMouseDownForTwoSeconds(10, 20);
         Assert.Equal(1, PumpAndCount(pressedTwice, TimeSpan.FromSeconds(4.5), (p, after) => Assert.Equal(97, p.X)));
 
         var opened = new WrittingModeSmartPanel { SmartPanelIsOpened = true };
