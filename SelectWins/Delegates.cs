@@ -5,13 +5,13 @@ namespace SelectWins
     /// </summary>
     public delegate void DrawShapesDefine(int iIndex);
 
-    public delegate void GetEraserSize(int _Size);
+    public delegate void GetEraserSize(int size);
 
     public delegate void GetRowColumnNumbers(int RowNums, int ColNums);
 
     public delegate void OpenPen(string bgFileName);
 
-    public delegate void SetBrushSize(int Siz);
+    public delegate void SetBrushSize(int size);
 
     public delegate void Window1Op(int op);
 

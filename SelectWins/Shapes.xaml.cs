@@ -23,8 +23,7 @@ namespace SelectWins
             // Same opening as the highlighter picker, but with 547 passed to the animation.
             this.Opacity = 0.0;
             this.Width = 0;
-            WinAnni.WinAni T = new WinAnni.WinAni();
-            T.PlayBrushAni(this, 547);
+            new WinAnni.WinAni().PlayBrushAni(this, 547);
             this.Loaded += new RoutedEventHandler(Shapes_Loaded);
         }
 

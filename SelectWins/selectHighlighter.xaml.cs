@@ -17,7 +17,7 @@ namespace SelectWins
         /// Raised with 1 to 5 by the buttons, left to right: black, blue, green, red, then 5 for
         /// the colour chooser. Invoked without a null check, so a click with no subscriber throws.
         /// </summary>
-        public event getHighlighterColor eGetColr;
+        public event getHighlighterColor eGetColor;
         public selectHighlighter(double x, double y)
         {
             InitializeComponent();
@@ -26,12 +26,11 @@ namespace SelectWins
             // passed as the size it opens to.
             this.Opacity = 0.0;
             this.Width = 0;
-            WinAnni.WinAni T = new WinAnni.WinAni();
-            T.PlayBrushAni(this, 246); 
-            this.Loaded += new RoutedEventHandler(Window1_Loaded);
+            new WinAnni.WinAni().PlayBrushAni(this, 246);
+            this.Loaded += new RoutedEventHandler(selectHighlighter_Loaded);
         }
 
-        private void Window1_Loaded(Object sender, RoutedEventArgs e)
+        private void selectHighlighter_Loaded(Object sender, RoutedEventArgs e)
         {
             CheckButE();
             // The timer is created only once the window has loaded, so the five seconds count from
@@ -57,30 +56,30 @@ namespace SelectWins
 
         private void SelectBlack(object sender, RoutedEventArgs e)
         {
-            eGetColr(1); 
+            eGetColor(1); 
             Close();
         }
 
         private void SelectBlue(object sender, RoutedEventArgs e)
         {
-            eGetColr(2);   
+            eGetColor(2);   
             Close();
         }
 
         private void SelectGreen(object sender, RoutedEventArgs e)
         {
-            eGetColr(3);Close();
+            eGetColor(3);Close();
         }
 
         private void SelectRed(object sender, RoutedEventArgs e)
         {
-            eGetColr(4); 
+            eGetColor(4); 
             Close();
         }
 
         private void SelectColor(object sender, RoutedEventArgs e)
         {
-            eGetColr(5); 
+            eGetColor(5); 
             Close();
         }
     }

@@ -213,7 +213,7 @@ namespace Whiteboard
         {
             Point at = btHighlighter.PointToScreen(new Point(0, -80));
             selectHighlighter highlighter = new selectHighlighter(at.X, at.Y);
-            highlighter.eGetColr += color =>
+            highlighter.eGetColor += color =>
             {
                 if (color == 5)
                 {
