@@ -77,13 +77,13 @@ namespace RightClickWin
             if ( !lastLeftDown && leftDown )
             {
                 inputStructure[1] = new Input();
-                inputStructure[1].Type = 0;
+                inputStructure[1].Type = InputMouse;
                 inputStructure[1].MouseInput.Flags = MouseEventLeftDown;
             }
             else if ( lastLeftDown && !leftDown )
             {
                 inputStructure[1] = new Input();
-                inputStructure[1].Type = 0;
+                inputStructure[1].Type = InputMouse;
                 inputStructure[1].MouseInput.Flags = MouseEventLeftUp;
             }
             lastLeftDown = leftDown;
@@ -117,7 +117,7 @@ namespace RightClickWin
             if ( !lastRightDown && rightDown )
             {
                 inputStructure[1] = new Input();
-                inputStructure[1].Type = 0;
+                inputStructure[1].Type = InputMouse;
 
                 inputStructure[1].MouseInput.Flags = MouseEventRightDown;
             }
@@ -125,7 +125,7 @@ namespace RightClickWin
             else if ( lastRightDown && !rightDown )
             {
                 inputStructure[1] = new Input();
-                inputStructure[1].Type = 0;
+                inputStructure[1].Type = InputMouse;
 
                 inputStructure[1].MouseInput.Flags = MouseEventRightUp;
 
